@@ -1,0 +1,51 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class TileRotator : MonoBehaviour {
+	/// <summary>
+	/// Each tap advances the tile by 90 degrees through 0, 90, 180, 270 and back to 0.
+	/// </summary>
+	public virtual new void OnMouseDown() {
+		Quaternion rotation;
+		Vector3 angles;
+		// The exact "== 0" test means a tile resting at, say, 0.3 degrees matches no branch and no
+		// longer turns.
+		if (transform.rotation.eulerAngles.z == 0) {
+			rotation = transform.rotation;
+			angles = rotation.eulerAngles;
+			angles.z = 90f;
+			rotation.eulerAngles = angles;
+			transform.rotation = rotation;
+		} else if (transform.rotation.eulerAngles.z > 89 && transform.rotation.eulerAngles.z < 91) {
+			rotation = transform.rotation;
+			angles = rotation.eulerAngles;
+			angles.z = 180f;
+			rotation.eulerAngles = angles;
+			transform.rotation = rotation;
+		} else if (transform.rotation.eulerAngles.z > 179 && transform.rotation.eulerAngles.z < 181) {
+			rotation = transform.rotation;
+			angles = rotation.eulerAngles;
+			angles.z = 270f;
+			rotation.eulerAngles = angles;
+			transform.rotation = rotation;
+		} else if (transform.rotation.eulerAngles.z > 269 && transform.rotation.eulerAngles.z < 271) {
+			rotation = transform.rotation;
+			angles = rotation.eulerAngles;
+			angles.z = 0f;
+			rotation.eulerAngles = angles;
+			transform.rotation = rotation;
+		}
+	}
+	
+	public virtual new void Update() {
+	}
+	
+	public virtual new void Main() {
+	}
+	
+	public TileRotator() {
+	}
+	
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// When the Player leaves the trigger, hides every renderer under dossierannee.
+/// </summary>
+public class carteexit : MonoBehaviour
+{
+	
+	public GameObject dossierannee;
+
+	public void OnTriggerExit(Collider other)
+	{
+		
+		if(other.tag =="Player") 
+		{
+			Component[] componentRendererss =  dossierannee.GetComponentsInChildren( typeof( Renderer ) );
+			foreach( Renderer Renderers in componentRendererss )
+			{
+				Renderers.enabled = false;
+			}
+			
+		}
+	}
+
+}

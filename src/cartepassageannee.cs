@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// When the Player enters the trigger, shows the year folder and puts its texture on the map.
+/// </summary>
+public class cartepassageannee : MonoBehaviour
+{
+
+	public Texture texture;
+
+	public GameObject carte;
+	public GameObject dossierannee;
+	
+	public void OnTriggerEnter(Collider other)
+	{
+		
+		if(other.tag =="Player") 
+		{
+			Component[] componentRendererss =  dossierannee.GetComponentsInChildren( typeof( Renderer ) );
+			foreach( Renderer Renderers in componentRendererss )
+			{
+				Renderers.enabled = true;
+			}
+
+			carte.renderer.material.mainTexture = texture;
+			
+		}
+	}
+
+}

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// At Start, shows every renderer under this object, including its own.
+/// </summary>
+public class disabledchildrenstart : MonoBehaviour
+{
+
+
+
+	// Use this for initialization
+	void Start ()
+	{
+			Component[] componentRendererss =  this.GetComponentsInChildren( typeof( Renderer ) );
+            foreach( Renderer Renderers in componentRendererss )
+            {
+                     Renderers.enabled = true;
+            }
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// When the Player enters the trigger, turns on every collider under dossierannee.
+/// </summary>
+public class enablecolliderchildren : MonoBehaviour
+{
+	
+	public GameObject dossierannee;
+	
+		public void OnTriggerEnter(Collider other)
+	{
+		
+		if(other.tag =="Player") 
+		{
+			Component[] componentRendererss =  dossierannee.GetComponentsInChildren( typeof( Collider ) );
+                                        foreach( Collider Renderers1 in componentRendererss )
+            {
+                     Renderers1.enabled = true;
+            }
+			
+		}
+	}
+
+}

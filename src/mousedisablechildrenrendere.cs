@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// On click, hides every renderer under objetparent, including its own.
+/// </summary>
+public class mousedisablechildrenrendere : MonoBehaviour
+{
+
+	public GameObject objetparent;
+
+
+
+	void OnMouseDown()
+	{
+		Component[] componentRendererss =  objetparent.GetComponentsInChildren( typeof( Renderer ) );
+		foreach( Renderer Renderers in componentRendererss )
+		{
+			Renderers.enabled = false;
+		}
+	}
+
+
+
+
+
+	// Update is called once per frame
+	void Update ()
+	{
+	
+	}
+}

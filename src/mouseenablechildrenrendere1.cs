@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// On click, shows every renderer under objetparent, including its own.
+/// </summary>
+public class mouseenablechildrenrendere1 : MonoBehaviour
+{
+
+	public GameObject objetparent;
+
+	void OnMouseDown()
+	{
+		Component[] componentRendererss =  objetparent.GetComponentsInChildren( typeof( Renderer ) );
+		foreach( Renderer Renderers in componentRendererss )
+		{
+			Renderers.enabled = true;
+		}
+	}
+
+
+	// Update is called once per frame
+	void Update ()
+	{
+
+	}
+}
