@@ -113,7 +113,7 @@ public class LevelIntro : MonoBehaviour
 
 		PlayerPrefs.SetFloat("niveauencours",numeroniveau);
 
-		if(PlayerPrefs.GetInt("niveauglobal") <numeroniveau)
+		if(PlayerPrefs.GetFloat("niveauglobal") <numeroniveau)
 		
 		PlayerPrefs.SetFloat("niveauglobal",numeroniveau);
 

@@ -107,7 +107,7 @@ private float w;
 		PlayerPrefs.SetFloat("niveauencours", numeroniveau);
 		// Progress only ever grows: the saved global level is raised, never lowered, when this
 		// level number is higher.
-		if(PlayerPrefs.GetInt("niveauglobal") <numeroniveau)PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
+		if(PlayerPrefs.GetFloat("niveauglobal") <numeroniveau)PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
 		Application.LoadLevel(levelsuivant);
 
 

@@ -55,6 +55,7 @@ public class password : MonoBehaviour
 			bulle.renderer.enabled=true;
 			
 			imagegagne.collider.enabled=true;
+			StartCoroutine(FadeIn(imagegagne));
 		}
 	}
 	

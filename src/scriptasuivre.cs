@@ -47,7 +47,7 @@ private float w;
 		PlayerPrefs.SetFloat("niveauencours", numeroniveau);
 		// The saved global level only increases, so replaying an earlier level keeps the higher
 		// value.
-		if(PlayerPrefs.GetInt("niveauglobal") <numeroniveau)PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
+		if(PlayerPrefs.GetFloat("niveauglobal") <numeroniveau)PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
 		Application.LoadLevel(levelsuivant);
 
 
