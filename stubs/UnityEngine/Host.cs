@@ -78,10 +78,11 @@ namespace UnityEngine
 			return r.handle;
 		}
 
+		// With no name, every coroutine of the owner stops.
 		internal static void Stop(MonoBehaviour owner, string name)
 		{
 			foreach (Routine r in routines)
-				if (r.owner == owner && r.name == name) r.handle.done = true;
+				if (r.owner == owner && (name == null || r.name == name)) r.handle.done = true;
 		}
 
 		static void Step(Routine r)

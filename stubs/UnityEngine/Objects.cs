@@ -90,6 +90,7 @@ namespace UnityEngine
 			return Scene.Start(this, (IEnumerator)Scene.Send(this, methodName), methodName);
 		}
 		public void StopCoroutine(string methodName) { Scene.Stop(this, methodName); }
+		public void StopAllCoroutines() { Scene.Stop(this, null); }
 	}
 
 	public class Transform : Component
