@@ -31,11 +31,12 @@ public GameObject passageversnouvellezone;
 	/// </summary>
 	IEnumerator OnMouseDown()
 	{
+	// No other click until the bar is back up.
+	collider.enabled=false;
 	passageversnouvellezone.renderer.enabled=true;
 	passageversnouvellezone.collider.enabled=true;
 	
-	// The starting height is read at each click, so a click during the movement keeps the lowered
-	// height as the new base.
+	// The starting height is read at each click, while the bar is at rest.
 	positionyinitiale=barrezone.transform.position.y;
 	StartCoroutine(FadeInbarre());
 	
@@ -43,7 +44,8 @@ public GameObject passageversnouvellezone;
 	
 	// FadeOutbarre resets u, which FadeInbarre also uses, so the two must not run at the same
 	// time; 3 s covers FadeInbarre's 2 s loop.
-	StartCoroutine(FadeOutbarre());
+	yield return StartCoroutine(FadeOutbarre());
+	collider.enabled=true;
 	}
 	
 		

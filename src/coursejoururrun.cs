@@ -19,9 +19,8 @@ public class coursejoururrun : MonoBehaviour {
 	}
 
 	void Update () {
-		// Once set, ausol is never cleared here, so the runner counts as grounded from its first
-		// landing on.
-		if(Physics.Raycast(transform.position,-Vector3.up, distToGround+0.1f)) ausol=true;
+		// Checked every frame, so the runner counts as grounded only while the ground is below it.
+		ausol=Physics.Raycast(transform.position,-Vector3.up, distToGround+0.1f);
 		if(ausol==true){testausol.renderer.material.color=Color.green;}
 	}
 

@@ -14,6 +14,8 @@ public class herossebaisse : MonoBehaviour
 	/// </summary>
 	public void OnMouseDown ()
 	{
+		// A stand-up still waiting from the last release must not bring the collider back.
+		StopAllCoroutines();
 		animatorheros.SetInteger("statutheros1",1);
 		heros.collider.enabled = false;
 		fondcollider.collider.enabled = true;

@@ -229,6 +229,24 @@ public class ActionTests : Play
 	}
 
 	[Fact]
+	public void J25_pressing_again_right_after_standing_up_keeps_the_hero_unhittable()
+	{
+		heros = Obj("heros", -3, -2);
+		fondcollider = Hidden(Obj("fondcollider", -6, 3));
+		GameObject duck = Obj("baisse", -3, -4);
+		Add<herossebaisse>(duck, s => { s.animatorheros = heros.AddComponent<Animator>(); s.heros = heros; s.fondcollider = fondcollider; });
+		Engine.Frame();
+		Engine.Click(duck);
+		Engine.Seconds(0.1f);
+		Engine.Press(duck);
+		Engine.Seconds(0.3f);
+		Assert.False(Clickable(heros));
+		Engine.Release();
+		Engine.Seconds(0.3f);
+		Assert.True(Clickable(heros));
+	}
+
+	[Fact]
 	public void J25_lives_running_out_show_game_over_in_english_and_soldiers_stop_firing()
 	{
 		PlayerPrefs.SetInt("choixlangue", 2);
@@ -292,6 +310,9 @@ public class ActionTests : Play
 		Engine.Seconds(0.5f);
 		Assert.Equal(new Vector3(9, 0, 0), runner.transform.position);
 		Showing(2, hearts);
+		Engine.Press(button); // past the ground's end: no jump in the air
+		Engine.Seconds(0.1f);
+		Assert.Equal(force, runner.rigidbody.force.y);
 		Assert.Empty(Engine.errors);
 	}
 
@@ -334,6 +355,8 @@ public class ActionTests : Play
 		Engine.Seconds(1.1f);
 		Assert.True(fire.particleEmitter.emit && smoke.particleEmitter.emit);
 		Assert.Equal(new Vector3(3, 2, 0), bar.transform.position);
+		Assert.False(Clickable(lever));
+		Engine.Click(lever);
 		Engine.Seconds(1.5f);
 		Assert.False(sparks.particleEmitter.emit || fire.particleEmitter.emit || smoke.particleEmitter.emit);
 		float angle = gear.transform.rotation.eulerAngles.y, flowerAngle = flower.transform.rotation.eulerAngles.y;
@@ -341,6 +364,7 @@ public class ActionTests : Play
 		Assert.Equal(angle, gear.transform.rotation.eulerAngles.y);
 		Assert.NotEqual(flowerAngle, flower.transform.rotation.eulerAngles.y);
 		Assert.Equal(new Vector3(3, 3, 0), bar.transform.position);
+		Assert.True(Clickable(lever));
 		Assert.Equal(new[] { blast, blast2, blast3, blast }, shelling.audio.played);
 		Assert.Empty(Engine.errors);
 	}
