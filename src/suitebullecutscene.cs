@@ -29,11 +29,11 @@ public class suitebullecutscene : MonoBehaviour
 	/// </summary>
 	public IEnumerator OnMouseDown ()
 	{
+		// The current collider is disabled at once and the next one enabled after the swap, so
+		// each click advances by exactly one panel.
+		planactuel.collider.enabled = false;
 		// The swap happens 1 s after the click.
 		yield return new WaitForSeconds(1f);
-		// The current collider is disabled and the next one enabled, so each click advances by
-		// exactly one panel.
-		planactuel.collider.enabled = false;
 		texte.renderer.enabled = true;
 		bulleactuelle.renderer.enabled = false;
 		texteactuel.renderer.enabled = false;

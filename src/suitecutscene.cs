@@ -30,6 +30,8 @@ public class suitecutscene : MonoBehaviour
 	/// </summary>
 	public IEnumerator OnMouseDown ()
 	{
+		// The panel takes no second click while it changes.
+		planactuel.collider.enabled = false;
 		fondnoir.renderer.enabled = true;
 		// Alpha is forced to 0 before the fade-in, so the black screen cannot flash fully opaque
 		// on the first frame.
@@ -39,7 +41,6 @@ public class suitecutscene : MonoBehaviour
 		// FadeIn is not awaited. The 1 s wait matches the point where its alpha reaches 1.
 		StartCoroutine(FadeIn(fondnoir));
 		yield return new WaitForSeconds(1f);
-		planactuel.collider.enabled = false;
 		texte.renderer.enabled = true;
 		bulleactuelle.renderer.enabled = false;
 		texteactuel.renderer.enabled = false;
@@ -106,13 +107,13 @@ public class suitecutscene : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Alpha reaches 1 after 1 s and is held at 1 until the loop ends at 2 s.
+	/// Alpha reaches 1 after 1 s, when the loop ends and the fade-out takes over.
 	/// </summary>
 	public IEnumerator FadeIn (GameObject objetfadein)
 	{
 		float duration = 1f;
 		this.t = 0;
-		while (this.t<2f) {
+		while (this.t<1f) {
 			float alpha = Mathf.Lerp(0f, 1f, this.t/duration);
 			Color couleur = objetfadein.renderer.material.color;
 			couleur.a = alpha;

@@ -29,8 +29,8 @@ public class suitecutscenetrad : MonoBehaviour
 	/// </summary>
 	public IEnumerator OnMouseDown ()
 	{
-		yield return new WaitForSeconds(1f);
 		planactuel.collider.enabled = false;
+		yield return new WaitForSeconds(1f);
 		texte.renderer.enabled = true;
 		bulleactuelle.renderer.enabled = false;
 		texteactuel.renderer.enabled = false;

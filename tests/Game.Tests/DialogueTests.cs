@@ -251,7 +251,11 @@ public class DialogueTests : Play
 		dynamic[] panels = { bubble, trad, black };
 		foreach (dynamic panel in panels) Click(panel);
 		Engine.Seconds(0.5f);
-		foreach (dynamic panel in panels) Assert.True(Open(panel.planactuel) && Shown(panel.bulleactuelle) && !Shown(panel.plansuivant));
+		foreach (dynamic panel in panels)
+		{
+			Assert.True(Shown(panel.planactuel) && !Clickable(panel.planactuel) && Shown(panel.bulleactuelle) && !Shown(panel.plansuivant));
+			Engine.Click(panel.planactuel);
+		}
 		Assert.True(Shown(black.fondnoir));
 		Assert.InRange(Alpha(black.fondnoir), 0.4f, 0.6f);
 		Assert.Equal("textesoustitre", subtitles.textesoustitre.text);
