@@ -10,9 +10,8 @@ public class TileRotator : MonoBehaviour {
 	public virtual new void OnMouseDown() {
 		Quaternion rotation;
 		Vector3 angles;
-		// The exact "== 0" test means a tile resting at, say, 0.3 degrees matches no branch and no
-		// longer turns.
-		if (transform.rotation.eulerAngles.z == 0) {
+		// A tile at rest reads back near 0, on either side of 360.
+		if (transform.rotation.eulerAngles.z < 1 || transform.rotation.eulerAngles.z > 359) {
 			rotation = transform.rotation;
 			angles = rotation.eulerAngles;
 			angles.z = 90f;

@@ -181,6 +181,11 @@ public class PuzzleTests : Play
 		Assert.True(Shown(running.end) && Clickable(running.text));
 		Tap(running.cubes[0], 3); // a full turn back to 0
 		Assert.True(Shown(running.text));
+		running.cubes[0].transform.rotation = Quaternion.Euler(0, 0, 359.8f); // at rest, read back just under 360
+		Engine.Frame();
+		Assert.True(Shown(running.text));
+		Tap(running.cubes[0]);
+		Assert.Equal(90f, running.cubes[0].transform.rotation.eulerAngles.z, 2);
 	}
 
 	[Fact]
