@@ -129,12 +129,11 @@ public class IntroSequence : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// T is a shared field, so starting a new fade resets it for any fade still running. With two
-	/// fades in flight both loops end once the shared t reaches 2.
+	/// Each fade keeps its own t, so two fades started together each take their 2 seconds.
 	/// </summary>
 	public virtual IEnumerator FadeOut(GameObject objetfadeout) {
 		float duration = 2f;
-		t = 0;
+		float t = 0;
 		while (t < 2f) {
 			float alpha = Mathf.Lerp(1.0f, 0f, t / duration);
 			Color color = objetfadeout.renderer.material.color;

@@ -54,7 +54,7 @@ public class PreviousStepFade : MonoBehaviour
 		float duration = 1f;
 		// Alpha hits its target at 1 second; the loop keeps writing the clamped value until 2
 		// seconds.
-		for (t = 0; t < 2f; t += Time.deltaTime) 
+		for (float t = 0; t < 2f; t += Time.deltaTime) 
 		{
 			Color couleur = objetfadeout.renderer.material.color;
 			couleur.a = Mathf.Lerp (1f, 0, t / duration);

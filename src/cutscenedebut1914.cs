@@ -110,14 +110,14 @@ public class cutscenedebut1914 : MonoBehaviour
 	public IEnumerator FadeOut (GameObject objetfadeout)
 	{
 		float duration = 2f;
-		this.t = 0;
-		while (this.t<2f) {
-			float alpha = Mathf.Lerp(1f, 0f, this.t/duration);
+		float t = 0;
+		while (t<2f) {
+			float alpha = Mathf.Lerp(1f, 0f, t/duration);
 			Color couleur = objetfadeout.renderer.material.color;
 			couleur.a = alpha;
 			objetfadeout.renderer.material.color = couleur;
 			yield return null;
-			this.t += Time.deltaTime;
+			t += Time.deltaTime;
 		}
 	}
 	

@@ -37,9 +37,8 @@ public class essafade : MonoBehaviour
 	public virtual IEnumerator FadeOut()
 	{
 		float duration= 1f;
-		// Both fades write to the same field t and are started in the same frame, so each adds its
-		// deltaTime and both finish after about 1 second instead of 2.
-		for(t = 0; t < 2f; t += Time.deltaTime)
+		// Its own counter, as FadeIn starts in the same frame and runs on the field t.
+		for(float t = 0; t < 2f; t += Time.deltaTime)
 		{
 			Color couleur = objetsortant.renderer.material.color;
 			couleur.a = Mathf.Lerp(1f, 0, t/duration);

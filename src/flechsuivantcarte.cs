@@ -37,10 +37,6 @@ public class flechsuivantcarte : MonoBehaviour
 	public GameObject image2avant;
 	//on cree 2 variables pour les effets de fondu
 	private float t;
-	/// <summary>
-	/// Both FadeOut calls share t, so the two old images' fades run against a single counter that
-	/// advances twice per frame.
-	/// </summary>
 	private float u;
 	
 	//on utilise la fonction onmousedown car nous souhaitons que l'evenement arrive si on clique sur l'objet
@@ -102,7 +98,7 @@ public class flechsuivantcarte : MonoBehaviour
 	public virtual IEnumerator FadeOut(GameObject objetfadeout)
 	{
 		float duration = 1f;
-		for (t = 0; t < 2f; t += Time.deltaTime) 
+		for (float t = 0; t < 2f; t += Time.deltaTime) 
 		{
 			Color couleur = objetfadeout.renderer.material.color;
 			couleur.a = Mathf.Lerp (1f, 0, t / duration);

@@ -234,7 +234,7 @@ public class ProgressTests : Play
 		Assert.Equal(1, Part("director").GetComponent<Animator>().GetInteger("passagefleche"));
 		At(9);
 		Assert.False(Shown(Part("front")));
-		Assert.InRange(Alpha("fleche"), 0f, 0.1f);
+		Assert.InRange(Alpha("fleche"), 0.4f, 0.6f);
 		Ends(30, "fondfade", false, "sonvideo");
 
 		Slideshow(typeof(scenebatailleverdun));
