@@ -27,7 +27,10 @@ public class SpeechTrigger : MonoBehaviour
 	{
 		 if (conditionavant.renderer.material.color==Color.green)				//si la condition qui doit être 
 		  if (conditionapres.renderer.material.color==Color.red)				//satisfaite, l'est bien
+		  {
+		   StopAllCoroutines();		// a display still running would close the new one early
 		   StartCoroutine(affichageparole(tempsaffichage,message,messageanglais));	//une coroutinefonction est appelée 
+		  }
 		    								//sous le nom de "affichageparole" et lance les arguments
 		    								//de cette fonction
 	}
@@ -47,8 +50,7 @@ public class SpeechTrigger : MonoBehaviour
 		textebulle.text=(string)message;							//le français est utilisé
 		
 		persopositionachanger.renderer.material.mainTexture=texture1;		//changement de l'animation du personnage concerné
-		// Clicking again during the wait starts another coroutine; the first one to finish hides
-		// the bubble and restores the texture.
+		// Clicking again during the wait stops this coroutine and starts another.
 		yield return new WaitForSeconds ((float)tempsaffichage);										//temps d'attente avant la fermeture de la bulle et de sa texture
 		textebulle.renderer.enabled=false;											//fermeture de la bulle..
 		bulleperso.renderer.enabled=false;

@@ -36,6 +36,7 @@ public class TouchPan : UnityEngine.MonoBehaviour
                     // finger movement.
                     deplacementx = Input.touches[0].deltaPosition.x * speed * Time.deltaTime;
                     ((Component)this).transform.Translate(new Vector3(deplacementx, 0, 0));
+                    break;
                 }
             }
         }

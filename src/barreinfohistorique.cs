@@ -28,12 +28,14 @@ public class barreinfohistorique : MonoBehaviour
 	{
 		if (testbarreinfo.renderer.material.color == Color.red)
 		{
+			StopCoroutine("FadeOutbarre");
 			StartCoroutine("FadeInbarre");
 			testbarreinfo.renderer.material.color = Color.green;
 		}
 
 		else
 		{
+			StopCoroutine("FadeInbarre");
 			StartCoroutine("FadeOutbarre");
 			// Hiding the bar also hides the close-up photo and turns off its collider so it takes
 			// no clicks.
@@ -47,8 +49,7 @@ public class barreinfohistorique : MonoBehaviour
 	{
 		float duration = 1;
 		// Lerp clamps t/duration to 1, so the bar reaches its target after 1 s and the loop keeps
-		// it there until 2 s. Both slides share t, so clicking again mid-slide restarts the shared
-		// counter.
+		// it there until 2 s. Both slides share t, so each click stops the other slide first.
 		for (t = 0; t < 2; t += Time.deltaTime) {
 			barreinfo.transform.position = new Vector3(barreinfo.transform.position.x, Mathf.Lerp(positionyinitiale,positionyinitiale - decallagebas, t / duration ), barreinfo.transform.position.z);
 			yield return null;

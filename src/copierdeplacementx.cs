@@ -28,6 +28,7 @@ public class copierdeplacementx : MonoBehaviour {
 			// the touch is projected.
 			positioncamera=Camera.main.transform.InverseTransformPoint(0,0,0);
 			destination=Camera.main.ScreenToWorldPoint(new Vector3(touch.position.x, touch.position.y,positioncamera.z-0.5f));
+				StopAllCoroutines();
 				StartCoroutine(deplacementcasque());
 			}
 		}

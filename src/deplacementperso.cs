@@ -30,6 +30,7 @@ public class deplacementperso : MonoBehaviour {
 				// The z of 15 is the distance in front of the camera where the destination is
 				// placed.
 				destination = Camera.main.ScreenToWorldPoint(new Vector3(touches[i].position.x, touches[i].position.y, 15f));
+				StopAllCoroutines();
 				StartCoroutine_Auto(deplacementcasque());
 				Vector3 position = casque.transform.position;
 				position.z = positioninitiale.z;
