@@ -63,7 +63,7 @@ public class IntroSequence : MonoBehaviour {
 	/// Each slide starts its successor and fades the previous one over 2 seconds, then hides it one
 	/// step later, so two images overlap during each transition.
 	/// </summary>
-	public virtual new IEnumerator Start() {
+	public virtual IEnumerator Start() {
 		fondfade.renderer.enabled = true;
 		StartCoroutine_Auto(FadeOut(fondfade));
 		audio.PlayOneShot(sonvideo);
@@ -121,10 +121,10 @@ public class IntroSequence : MonoBehaviour {
 		Application.LoadLevel(levelsuivant);
 	}
 	
-	public virtual new void Update() {
+	public virtual void Update() {
 	}
 	
-	public virtual new void OnGUI() {
+	public virtual void OnGUI() {
 		if (testchargement == 1) GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, 512f, 512f), texturechargement);
 	}
 	
@@ -160,7 +160,7 @@ public class IntroSequence : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public IntroSequence() {

@@ -24,7 +24,7 @@ public class ShowHistoryPanel : MonoBehaviour {
 	/// Opens the history panel and hides the top title bar and cover bar, the reverse of the close
 	/// script.
 	/// </summary>
-	public virtual new void OnMouseDown() {
+	public virtual void OnMouseDown() {
 		this.barreinfohistorique.renderer.enabled = true;
 		this.barreinfohistorique.collider.enabled = true;
 		titretexte.renderer.enabled = true;
@@ -37,7 +37,7 @@ public class ShowHistoryPanel : MonoBehaviour {
 		barrecache.renderer.enabled = false;
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public ShowHistoryPanel() {

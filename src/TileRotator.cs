@@ -7,7 +7,7 @@ public class TileRotator : MonoBehaviour {
 	/// <summary>
 	/// Each tap advances the tile by 90 degrees through 0, 90, 180, 270 and back to 0.
 	/// </summary>
-	public virtual new void OnMouseDown() {
+	public virtual void OnMouseDown() {
 		Quaternion rotation;
 		Vector3 angles;
 		// A tile at rest reads back near 0, on either side of 360.
@@ -38,10 +38,10 @@ public class TileRotator : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Update() {
+	public virtual void Update() {
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public TileRotator() {

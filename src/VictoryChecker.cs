@@ -30,13 +30,13 @@ public class VictoryChecker : MonoBehaviour {
 	
 	public GameObject cube18;
 	
-	public virtual new void Start() {
+	public virtual void Start() {
 	}
 	
 	/// <summary>
 	/// Checked every frame, and only once testjeuencours has turned green.
 	/// </summary>
-	public virtual new void Update() {
+	public virtual void Update() {
 		// Eulerangles.z is always reported in 0..360, so a tile at 0 may read just under 360.
 		// Several tiles accept two orientations because their pattern looks the same either way.
 		if (testjeuencours.renderer.material.color == Color.green
@@ -60,7 +60,7 @@ public class VictoryChecker : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public VictoryChecker() {

@@ -17,14 +17,14 @@ public class deplacementboxes : MonoBehaviour {
 	/// <summary>
 	/// Set on any trigger entry and never cleared here.
 	/// </summary>
-	public virtual new void OnTriggerEnter(Collider other) {
+	public virtual void OnTriggerEnter(Collider other) {
 		yourVar = true;
 	}
 	
-	public virtual new void Start() {
+	public virtual void Start() {
 	}
 	
-	public virtual new void Update() {
+	public virtual void Update() {
 		Touch[] touches = Input.touches;
 		for (int i = 0; i < touches.Length; i++) {
 			Ray ray = Camera.main.ScreenPointToRay(touches[i].position);
@@ -43,7 +43,7 @@ public class deplacementboxes : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public deplacementboxes() {

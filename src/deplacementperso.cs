@@ -13,14 +13,14 @@ public class deplacementperso : MonoBehaviour {
 	
 	private float u;
 	
-	public virtual new void Start() {
+	public virtual void Start() {
 	}
 	
 	/// <summary>
 	/// Every touch that hits any collider within 100 units and has just begun restarts the move
 	/// toward the touched point.
 	/// </summary>
-	public virtual new void Update() {
+	public virtual void Update() {
 		Touch[] touches = Input.touches;
 		for (int i = 0; i < touches.Length; i++) {
 			Ray ray = Camera.main.ScreenPointToRay(touches[i].position);
@@ -53,7 +53,7 @@ public class deplacementperso : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public deplacementperso() {

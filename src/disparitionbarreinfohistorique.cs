@@ -26,7 +26,7 @@ public class disparitionbarreinfohistorique : MonoBehaviour {
 	/// Closes every piece the history panel opened, plus the close-up image, and restores the top
 	/// title and cover bars.
 	/// </summary>
-	public virtual new void OnMouseDown() {
+	public virtual void OnMouseDown() {
 		this.barreinfohistorique.renderer.enabled = false;
 		this.barreinfohistorique.collider.enabled = false;
 		titretexte.renderer.enabled = false;
@@ -41,7 +41,7 @@ public class disparitionbarreinfohistorique : MonoBehaviour {
 		imagegrosplan.collider.enabled = false;
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public disparitionbarreinfohistorique() {

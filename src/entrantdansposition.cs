@@ -12,12 +12,12 @@ public class entrantdansposition : MonoBehaviour {
 	/// Any collider entering this trigger marks the position as reached; green is the flag other
 	/// scripts read.
 	/// </summary>
-	public virtual new void OnTriggerEnter(Collider other) {
+	public virtual void OnTriggerEnter(Collider other) {
 		testposition.renderer.material.color = Color.green;
 		marqueok.renderer.enabled = true;
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public entrantdansposition() {

@@ -15,7 +15,7 @@ public class findebutrechpos : MonoBehaviour {
 	/// <summary>
 	/// Hides the explanation panel and disables its background collider so it stops catching taps.
 	/// </summary>
-	public virtual new void OnMouseDown() {
+	public virtual void OnMouseDown() {
 		textexplic.renderer.enabled = false;
 		icone1.renderer.enabled = false;
 		icone2.renderer.enabled = false;
@@ -23,10 +23,10 @@ public class findebutrechpos : MonoBehaviour {
 		fondcollider.collider.enabled = false;
 	}
 	
-	public virtual new void Update() {
+	public virtual void Update() {
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public findebutrechpos() {

@@ -19,14 +19,14 @@ public class objectifrecherchepos : MonoBehaviour {
 	/// <summary>
 	/// All five markers must be green. The cutscene is shown but never hidden again here.
 	/// </summary>
-	public virtual new void Update() {
+	public virtual void Update() {
 		if (test1.renderer.material.color == Color.green && test2.renderer.material.color == Color.green && test3.renderer.material.color == Color.green && test4.renderer.material.color == Color.green && test5.renderer.material.color == Color.green) {
 			cutscene.renderer.enabled = true;
 			cutscene.collider.enabled = true;
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public objectifrecherchepos() {

@@ -18,7 +18,7 @@ public class objetentrantzonedanger : MonoBehaviour {
 	/// Any collider entering the danger zone counts as a death; the helmet is hidden, particles and
 	/// sound play, and the restart collider is enabled.
 	/// </summary>
-	public virtual new void OnTriggerEnter(Collider other) {
+	public virtual void OnTriggerEnter(Collider other) {
 		casque.renderer.enabled = false;
 		objetemetteur.particleEmitter.emit = true;
 		audio.PlayOneShot(audio1);
@@ -26,7 +26,7 @@ public class objetentrantzonedanger : MonoBehaviour {
 		colliderrecommencer.collider.enabled = true;
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public objetentrantzonedanger() {

@@ -8,13 +8,13 @@ public class renderifachete : MonoBehaviour {
 	
 	public GameObject bouton;
 	
-	public virtual new void Start() {
+	public virtual void Start() {
 	}
 	
 	/// <summary>
 	/// Runs every frame, so the button follows the stored flag; shown only when "jeucomplet" is 1.
 	/// </summary>
-	public virtual new void Update() {
+	public virtual void Update() {
 		if (PlayerPrefs.GetInt("jeucomplet") == 1) {
 			bouton.collider.enabled = true;
 			bouton.renderer.enabled = true;
@@ -26,7 +26,7 @@ public class renderifachete : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public renderifachete() {

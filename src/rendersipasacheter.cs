@@ -8,14 +8,14 @@ public class rendersipasacheter : MonoBehaviour {
 	
 	public GameObject bouton;
 	
-	public virtual new void Start() {
+	public virtual void Start() {
 	}
 	
 	/// <summary>
 	/// The mirror of the unlocked check: the button shows for any value other than 1, including the
 	/// default 0 when the key is absent.
 	/// </summary>
-	public virtual new void Update() {
+	public virtual void Update() {
 		if (PlayerPrefs.GetInt("jeucomplet") == 1) {
 			bouton.collider.enabled = false;
 			bouton.renderer.enabled = false;
@@ -27,7 +27,7 @@ public class rendersipasacheter : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public rendersipasacheter() {

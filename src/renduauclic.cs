@@ -15,7 +15,7 @@ public class renduauclic : MonoBehaviour {
 	/// As a coroutine, the second dialogue appears 2 seconds after this object is shown; repeated
 	/// taps start further timers.
 	/// </summary>
-	public virtual new IEnumerator OnMouseDown() {
+	public virtual IEnumerator OnMouseDown() {
 		renderer.enabled = true;
 		yield return new WaitForSeconds(2f);
 		dialogue2.renderer.enabled = true;
@@ -24,10 +24,10 @@ public class renduauclic : MonoBehaviour {
 		textedialogue2.renderer.enabled = true;
 	}
 	
-	public virtual new void Update() {
+	public virtual void Update() {
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public renduauclic() {

@@ -10,13 +10,13 @@ public class testsitroisobjets : MonoBehaviour {
 	
 	public GameObject testobjet3;
 	
-	public virtual new void Update() {
+	public virtual void Update() {
 		// Turns green once all three inputs are green and never back, which makes it a latch for
 		// other checks.
 		if (testobjet1.renderer.material.color == Color.green && testobjet2.renderer.material.color == Color.green && testobjet3.renderer.material.color == Color.green) renderer.material.color = Color.green;
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public testsitroisobjets() {

@@ -18,7 +18,7 @@ public class utiliserobjet : MonoBehaviour {
 	/// Only acts once the condition object is green; the collider is then disabled so the item is
 	/// used once.
 	/// </summary>
-	public virtual new void OnMouseDown() {
+	public virtual void OnMouseDown() {
 		if (conditionobjet.renderer.material.color == Color.green) {
 			collider.enabled = false;
 			testpassage.renderer.material.color = Color.green;
@@ -27,7 +27,7 @@ public class utiliserobjet : MonoBehaviour {
 		}
 	}
 	
-	public virtual new void Main() {
+	public virtual void Main() {
 	}
 	
 	public utiliserobjet() {
