@@ -55,8 +55,6 @@ public class IntroSequence : MonoBehaviour {
 	
 	private int testchargement;
 	
-	private float t;
-	
 	private float u;
 	
 	/// <summary>

@@ -20,8 +20,7 @@ public class PreviousStepFade : MonoBehaviour
 	public GameObject image2avant;
 	//on cree un objet testpassage qui devient vert lorsque l'etape est passee
 	public GameObject testpassage;
-	//on cree 2 variables pour les effets de fondu
-	private float t;
+	//on cree une variable pour l'effet de fondu entrant
 	private float u;
 	
 	//on utilise la fonction onmousedown car nous souhaitons que l'evenement arrive si on clique sur l'objet

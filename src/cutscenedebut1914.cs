@@ -25,7 +25,6 @@ public class cutscenedebut1914 : MonoBehaviour
 	public GameObject image7;
 	public float tempsimage7;
 	public AudioClip sonvideo;
-	private float t;
 	private float u;
 	public string levelsuivant;
 	

@@ -16,7 +16,6 @@ public class dcriptsoldatallemand1 : MonoBehaviour
 	public GameObject conditionavant;
 	public GameObject conditionapres;
 	public GameObject sang;
-	private int starttime;
 	public int tempsmort = 10;
 
 	public GameObject testsoldat;

@@ -35,8 +35,7 @@ public class flechsuivantcarte : MonoBehaviour
 	public GameObject imageavant;
 	//on cree un objet image public afin de pouvoir le manipuler depuis le script
 	public GameObject image2avant;
-	//on cree 2 variables pour les effets de fondu
-	private float t;
+	//on cree une variable pour l'effet de fondu entrant
 	private float u;
 	
 	//on utilise la fonction onmousedown car nous souhaitons que l'evenement arrive si on clique sur l'objet

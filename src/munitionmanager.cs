@@ -14,8 +14,6 @@ public class munitionmanager : MonoBehaviour
 
 	public TextMesh textescore;
 
-	private int debutrechargementcartouche;
-
 	// Use this for initialization
 	public void Start () 
 	{

@@ -13,7 +13,6 @@ public GameObject barrezone;
 public float positionyinitiale;
 
 //fade
-private float t;
 private float u;
 
 public GameObject passageversnouvellezone;

@@ -34,8 +34,6 @@ public class objectif : UnityEngine.MonoBehaviour
 
 	private float myTextureHeight;
 
-	private int debutrechargementcartouche;
-
 	public objectif()
 	{
 		nbdesoldatatue = 8;

@@ -8,8 +8,6 @@ public class suitebullecutscene : MonoBehaviour
 {
 	public string message;
 	public string messageanglais;
-	private float u;
-	private float t;
 	public float pause;
 	public GameObject planactuel;
 	public GameObject plansuivant;

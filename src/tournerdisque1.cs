@@ -3,8 +3,6 @@ using UnityEngine;
 public class tournerdisque1 : MonoBehaviour {
 
 	private float h;
-	private float v;
-	private float horozontalSpeed = 1;
 	private float verticalSpeed = 1;
 	
 	//mise en place du layer (ici Menu) 
@@ -31,10 +29,10 @@ public class tournerdisque1 : MonoBehaviour {
      { 
      // Horizontal finger movement turns the object about its Y axis, one degree per pixel because
      // verticalSpeed is 1.
-     float horozontalSpeed1 = verticalSpeed * touch.deltaPosition.x;		//horozontalspeed := direction correspondant à la différence entre la coordonée du premier doigt et sa position précédente * sur l'axe x
+     float horizontalSpeed = verticalSpeed * touch.deltaPosition.x;		//horizontalSpeed := direction correspondant à la différence entre la coordonée du premier doigt et sa position précédente * sur l'axe x
      // h is never assigned, so this turn about X is always zero.
      transform.Rotate( h ,0, 0);										//rotation de l'objet inclus dans l'ensemble ("h" est égal à 0 ici pour éviter les différentes rotations sur des angles inutiles ou non souhaitables)
-     transform.Rotate(0, horozontalSpeed1 , 0);							//rotation de l'objet inclus dans l'ensemble
+     transform.Rotate(0, horizontalSpeed , 0);							//rotation de l'objet inclus dans l'ensemble
      }
      }
    }
