@@ -32,7 +32,6 @@ public class BottomMessageDisplay : MonoBehaviour
 	public IEnumerator affichagemessagebas(object tempsaffichage, object message)
 	{
 		this.textebas.renderer.enabled = true;
-		PlayerPrefs.GetInt("choixlangue");
 		if (PlayerPrefs.GetInt("choixlangue") == 2)
 		{
 			this.textebas.text = this.messageanglais;

@@ -47,11 +47,9 @@ public class ConditionalBubbleReveal : MonoBehaviour
 			//on rend le texte visible
 			texte.renderer.enabled = true;
 		//on verifie la variable choixlanguege afin de savoir si on a choisi l'anglais. Auquel cas sa valeur sera 2
-			int system_int_3ei_2;
-			system_int_3ei_2 = PlayerPrefs.GetInt("choixlangue");
 			// If the language is neither 2 nor 1, the bubble becomes visible with whatever text it
 			// already held.
-			if(system_int_3ei_2 == 2)
+			if(PlayerPrefs.GetInt("choixlangue") == 2)
 			{
 			//on met le texte affiche comme texte anglais declare plus haut
 				texte.text=messageanglais;
@@ -59,9 +57,7 @@ public class ConditionalBubbleReveal : MonoBehaviour
 			//sinon on verifie la variable choixlanguege afin de savoir si on a choisi le francais. Auquel cas sa valeur sera 1
 			else
 			{
-				int system_int_3f3_24;
-				system_int_3f3_24 = PlayerPrefs.GetInt("choixlangue");
-				if(system_int_3f3_24 == 1)
+				if(PlayerPrefs.GetInt("choixlangue") == 1)
 				{
 				//on met le texte affiche comme texte francais declare plus haut
 					texte.text=message;

@@ -35,7 +35,6 @@ public class InventoryCheckTrigger : MonoBehaviour
 			this.testpassage.renderer.material.color = Color.green;
 			this.textebulle.renderer.enabled = true;
 			this.bulleperso.renderer.enabled = true;
-			PlayerPrefs.GetInt("choixlangue");
 			// A choixlangue of 2 selects English and 1 selects French. Any other value leaves the
 			// bubble's previous text in place.
 			if (PlayerPrefs.GetInt("choixlangue") == 2)

@@ -23,8 +23,6 @@ public class ShowHintBox : MonoBehaviour
 			boiteindice.collider.enabled = true;
 			texteindice.renderer.enabled = true;
 			
-			int langue = 0;
-			langue = PlayerPrefs.GetInt ("choixlangue");
 			if (PlayerPrefs.GetInt ("choixlangue") == 2) {
 				texteindice.text = texteanglais;
 				

@@ -42,7 +42,6 @@ public class affichagesousconditionversion2 : MonoBehaviour
 			// already there.
 			texte.text = string.Empty;
 			bulle.renderer.enabled = true;
-			PlayerPrefs.GetInt("choixlangue");
 			// Language 2 types the English message and language 1 the French one. Any other stored
 			// value leaves the bubble empty.
 			if (PlayerPrefs.GetInt("choixlangue") == 2) {

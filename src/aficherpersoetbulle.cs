@@ -25,7 +25,6 @@ public class aficherpersoetbulle : MonoBehaviour
 			image.collider.enabled = true;
 			flechesuivant.renderer.enabled = true;
 			texte.renderer.enabled = true;
-			PlayerPrefs.GetInt("choixlangue");
 			// Language 2 shows the English text and language 1 the French text. Any other value
 			// leaves the text as it was.
 			if (PlayerPrefs.GetInt("choixlangue") == 2) {

@@ -24,8 +24,6 @@ public class changementexpli : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		int langue = 0;
-		langue = PlayerPrefs.GetInt ("choixlangue");
 		if (PlayerPrefs.GetInt ("choixlangue") == 2) {
 			titreachanger.text = titreanglais;
 			texteachanger.text = texteanglais;

@@ -20,8 +20,6 @@ public class changertitreinfosupp : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		int langue = 0;
-		langue = PlayerPrefs.GetInt ("choixlangue");
 		if (PlayerPrefs.GetInt ("choixlangue") == 2) {
 			texteachanger.text = texteanglais;
 				

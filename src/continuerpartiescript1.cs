@@ -50,8 +50,6 @@ public class continuerpartiescript1 : MonoBehaviour
 		// Loading texture is shown from here, even if no branch below matches.
 		testchargement = 1;
 		
-		PlayerPrefs.GetFloat("niveauencours");
-
 		// Exact float comparisons; the stored value must be the same float literal that was saved.
 		// An unset key reads as 0 and loads the intro.
 		if (PlayerPrefs.GetFloat("niveauencours") == 0)

@@ -47,10 +47,8 @@ public class debutcarte : MonoBehaviour
 		this.flechesuivant.collider.enabled = true;
 		textebulle.renderer.enabled = true;
 		//on recupere la variable choixlanguege afin de savoir si on a choisi l'anglais
-		int system_int_67h_2;
-		system_int_67h_2 = PlayerPrefs.GetInt("choixlangue");
 		// Language values other than 2 or 1 keep the bubble's existing text.
-		if(system_int_67h_2 == 2)
+		if(PlayerPrefs.GetInt("choixlangue") == 2)
 		{
 		//on change le texte de la bulle avec le message anglais que l'on a declare tout en haut
 			textebulle.text=messageanglais;
@@ -58,9 +56,7 @@ public class debutcarte : MonoBehaviour
 		//sinon on recupere la variable choixlanguege afin de savoir si on a choisi le francais
 		else
 		{
-			int system_int_68z_24;
-			system_int_68z_24 = PlayerPrefs.GetInt("choixlangue");
-			if(system_int_68z_24 == 1)
+			if(PlayerPrefs.GetInt("choixlangue") == 1)
 			{
 			//on change le texte de la bulle avec le message francais que l'on a declare tout en haut
 				textebulle.text=message;

@@ -31,7 +31,6 @@ public class debutcutscene : MonoBehaviour
 		// Cleared so that typing starts from an empty line and does not append to placeholder
 		// text.
 		texte.text = string.Empty;
-		PlayerPrefs.GetInt("choixlangue");
 		if (PlayerPrefs.GetInt("choixlangue") == 2) {
 			StartCoroutine(TypeLetters2());
 		} else {

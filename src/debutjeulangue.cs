@@ -17,7 +17,6 @@ private int testchargement;
 	void Update () {
 		// Moves on only once a language has been chosen; values 1 and 2 both go to the same next
 		// level.
-		PlayerPrefs.GetInt("choixlangue");
 		if(PlayerPrefs.GetInt("choixlangue")==2){
 		testchargement=1;
 		Application.LoadLevel(levelsuivant);

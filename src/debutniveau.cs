@@ -54,8 +54,6 @@ private float u;
 	texte.renderer.enabled=true;
 	flechesuivant.renderer.enabled=true;
 	
-	PlayerPrefs.GetInt("choixlangue");
-	
 	// choixlangue 2 means English and 1 means French; any other value keeps the text set in the
 	// scene.
 	if(PlayerPrefs.GetInt("choixlangue")==2)

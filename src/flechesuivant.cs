@@ -38,8 +38,6 @@ public GameObject imageavant;
 	nextClickTarget.collider.enabled=true;
 	texte.renderer.enabled=true;
 	
-	PlayerPrefs.GetInt("choixlangue");
-	
 	// choixlangue 2 means English and 1 means French; any other value leaves the text unchanged.
 	if(PlayerPrefs.GetInt("choixlangue")==2)
 	{

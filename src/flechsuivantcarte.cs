@@ -67,19 +67,15 @@ public class flechsuivantcarte : MonoBehaviour
 		//on rend visible le texte
 		texte.renderer.enabled = true;
 		//on test si l'anglais a ete choisi
-		int system_int_33u_2;
-		system_int_33u_2 = PlayerPrefs.GetInt("choixlangue");
 		// Values other than 2 or 1 keep the existing text in the bubble.
-		if(system_int_33u_2 == 2)
+		if(PlayerPrefs.GetInt("choixlangue") == 2)
 		{
 		//on met le texte anglais au bon endroit
 			texte.text=messageanglais;
 		}
 		else
 		{
-			int system_int_34j_24;
-			system_int_34j_24 = PlayerPrefs.GetInt("choixlangue");
-			if(system_int_34j_24 == 1)
+			if(PlayerPrefs.GetInt("choixlangue") == 1)
 			{
 			//on met le texte francais au bon endroit
 				texte.text=message;

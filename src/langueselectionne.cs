@@ -13,8 +13,6 @@ public class langueselectionne : MonoBehaviour
 	/// </summary>
 	void Update ()
 	{
-		int langue;
-		langue = PlayerPrefs.GetInt ("choixlangue");
 		if (PlayerPrefs.GetInt ("choixlangue") == 1) {
 			cadrefrance.renderer.enabled = true;
 			cadreanglais.renderer.enabled = false;

@@ -19,8 +19,6 @@ public class munitionmanager : MonoBehaviour
 	{
 		nbdecartoucherestante = nbdecartouche;
 
-		int choixlangueglobal = PlayerPrefs.GetInt("choixlangue");
-		
 		// Language 2 uses the English message and 1 the other one; any other value leaves the text
 		// unchanged.
 		if(PlayerPrefs.GetInt("choixlangue") == 2)
@@ -36,8 +34,6 @@ public class munitionmanager : MonoBehaviour
 	// Update is called once per frame
 	public void Update () 
 	{ 
-		int choixlangueglobal = PlayerPrefs.GetInt("choixlangue");
-		
 		// Rebuilt every frame, so the text follows both ammunition changes and language changes.
 		if(PlayerPrefs.GetInt("choixlangue") == 2)
 		{

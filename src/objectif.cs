@@ -44,7 +44,6 @@ public class objectif : UnityEngine.MonoBehaviour
 
 	public virtual void Start()
 	{
-		PlayerPrefs.GetInt("choixlangue");
 		// Language 2 uses the English suffix, language 1 the French one; any other stored value
 		// leaves the text as it is. Example: 3 killed, target 8 gives "3 / 8" plus the suffix.
 		if (PlayerPrefs.GetInt("choixlangue") == 2)
@@ -68,7 +67,6 @@ public class objectif : UnityEngine.MonoBehaviour
 		if (conditionavant.renderer.material.color == Color.green && conditionapres.renderer.material.color == Color.red)
 		{
 			((Component)textescore).renderer.enabled = true;
-			PlayerPrefs.GetInt("choixlangue");
 			if (PlayerPrefs.GetInt("choixlangue") == 2)
 			{
 				textescore.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, nbdesoldattue), " / "), nbdesoldatatue), messageanglais);

@@ -17,11 +17,9 @@ public class renderlangue : MonoBehaviour
    public virtual void Update()
 	{
 	//on regarde si la langue qui a ete selectionne est l'anglais
-		int system_int_61o_2;
-		system_int_61o_2 = PlayerPrefs.GetInt("choixlangue");
 		// Value 2 shows the object and 1 hides it; any other value, including the default 0 when
 		// the key was never set, leaves the renderer as it is.
-		if(system_int_61o_2 == 2)
+		if(PlayerPrefs.GetInt("choixlangue") == 2)
 		{
 		//si c'estbien l'anglais on enable le renderer (il est disabled de base donc l'objet n'est pas visible). Ca rend l'objet visible.
 			this.renderer.enabled = true;
@@ -29,9 +27,7 @@ public class renderlangue : MonoBehaviour
 		//sinon on regarde si c'est le francais de selectionne
 		else
 		{
-			int system_int_62z_24;
-			system_int_62z_24 = PlayerPrefs.GetInt("choixlangue");
-			if(system_int_62z_24 == 1)
+			if(PlayerPrefs.GetInt("choixlangue") == 1)
 			{
 			//si c'est le cas, on desactive. L'objet n'est donc pas visible.
 				this.renderer.enabled = false;

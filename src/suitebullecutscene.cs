@@ -41,7 +41,6 @@ public class suitebullecutscene : MonoBehaviour
 		plansuivant.collider.enabled = true;
 		// Cleared before typing, because the coroutines append.
 		texte.text = string.Empty;
-		PlayerPrefs.GetInt("choixlangue");
 		if (PlayerPrefs.GetInt("choixlangue") == 2) {
 			StartCoroutine(TypeLetters2());
 		} else {

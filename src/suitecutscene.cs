@@ -55,7 +55,6 @@ public class suitecutscene : MonoBehaviour
 		fondnoir.renderer.enabled = false;
 		// Typing starts only after the black screen is gone, so no letters appear while it is
 		// still covering the text.
-		PlayerPrefs.GetInt("choixlangue");
 		if (PlayerPrefs.GetInt("choixlangue") == 2) {
 			StartCoroutine(TypeLetters2());
 		} else {

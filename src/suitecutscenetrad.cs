@@ -38,7 +38,6 @@ public class suitecutscenetrad : MonoBehaviour
 		// Enabling the next collider lets the following click advance again.
 		plansuivant.collider.enabled = true;
 		texte.text = string.Empty;
-		PlayerPrefs.GetInt("choixlangue");
 		if (PlayerPrefs.GetInt("choixlangue") == 2) {
 			StartCoroutine(TypeLetters2());
 		} else {

@@ -23,11 +23,9 @@ public class traductiontexte1 : MonoBehaviour
 	public virtual void Update()
 	{
 	//on recupere la valeur de la variable choixlanguege afin de savoir quelle langue a ete choisie. On a la valeur 2 si c'est l'anglais qui a ete choisi.
-		int system_int_29s_2;
-		system_int_29s_2 = PlayerPrefs.GetInt("choixlangue");
 		// Only 2 and 1 are handled; with any other value, such as 0 when the key was never saved,
 		// the text keeps whatever it already had.
-		if(system_int_29s_2 == 2)
+		if(PlayerPrefs.GetInt("choixlangue") == 2)
 		{
 		//on charge le texte anglais qu'on a declare en public pour effectivement changer le texte dans la langue voulue
 			texteachanger.text=texteanglais;
@@ -35,9 +33,7 @@ public class traductiontexte1 : MonoBehaviour
 		//sinon on recupere la valeur de la variable choixlanguege afin de savoir si on a choisi le francais. Auquel cas sa valeur sera 1
 		else
 		{
-			int system_int_2bx_24;
-			system_int_2bx_24 = PlayerPrefs.GetInt("choixlangue");
-			if(system_int_2bx_24 == 1)
+			if(PlayerPrefs.GetInt("choixlangue") == 1)
 			{
 			//on charge le texte francais qu'on a declare en public pour effectivement changer le texte dans la langue voulue
 				texteachanger.text=textefrancais;

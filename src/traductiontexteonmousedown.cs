@@ -25,10 +25,8 @@ public class traductiontexteonmousedown : MonoBehaviour
 	public virtual void OnMouseDown()
 	{
 	//recuperation de la variable choixlanguege afin de savoir si on a choisi l'anglais. Auquel cas sa valeur sera 2
-		int system_int_2gk_2;
-		system_int_2gk_2 = PlayerPrefs.GetInt("choixlangue");
 		// Values other than 2 or 1, including the default 0, leave the text untouched on click.
-		if(system_int_2gk_2 == 2)
+		if(PlayerPrefs.GetInt("choixlangue") == 2)
 		{
 		//on change le texte ecrit afin d'afficher l'anglais ecrit avec la variable declaree en publique plus haut
 			texteachanger.text=texteanglais;
@@ -36,9 +34,7 @@ public class traductiontexteonmousedown : MonoBehaviour
 		//sinon on recupere la valeur de la variable choixlanguege afin de savoir si on a choisi le francais. Auquel cas la valeur sera 1
 		else
 		{
-			int system_int_2hh_24;
-			system_int_2hh_24 = PlayerPrefs.GetInt("choixlangue");
-			if(system_int_2hh_24 == 1)
+			if(PlayerPrefs.GetInt("choixlangue") == 1)
 			{
 			//on change le texte ecrit afin d'afficher le francais ecrit avec la variable declaree en publique plus haut
 				texteachanger.text=textefrancais;
