@@ -38,7 +38,7 @@ public class BottomMessageDisplay : MonoBehaviour
 		}
 		else if (PlayerPrefs.GetInt("choixlangue") == 1)
 		{
-			this.textebas.text = message is string ? (string)message : (string)RuntimeServices.Coerce(message, typeof(string));
+			this.textebas.text = (string)RuntimeServices.Coerce(message, typeof(string));
 		}
 		// Unboxing requires tempsaffichage to hold a float.
 		yield return new WaitForSeconds(RuntimeServices.UnboxSingle(tempsaffichage));

@@ -39,7 +39,7 @@ public class CampIntroScene : UnityEngine.MonoBehaviour
     {
         fondfade.renderer.enabled = true;
         StartCoroutine_Auto(FadeOut(fondfade));
-        ((Component)this).audio.PlayOneShot(sonvideo);
+        audio.PlayOneShot(sonvideo);
         image1.animation.Play("animimage2");
         yield return new WaitForSeconds(tempsimage1);
         // Image 2 is shown before image 1 fades out so they cross-fade.

@@ -34,7 +34,7 @@ public class GameOverScreen : UnityEngine.MonoBehaviour
             fondfonce.collider.enabled = true;
             logorecommencer.renderer.enabled = true;
             logorecommencer.collider.enabled = true;
-            ((Component)textemort).renderer.enabled = true;
+            textemort.renderer.enabled = true;
         }
     }
 }

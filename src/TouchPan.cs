@@ -22,20 +22,18 @@ public class TouchPan : UnityEngine.MonoBehaviour
         Ray rayon;
         RaycastHit impact;
         float deplacementx;
-        int i = 0;
         Touch[] touches = Input.touches;
-        for (int nbtouches = ((System.Array)touches).Length; i < nbtouches; i++)
+        for (int i = 0; i < touches.Length; i++)
         {
             rayon = Camera.main.ScreenPointToRay(touches[i].position);
-            impact = default(RaycastHit);
             if (Physics.Raycast(rayon, out impact, 100, raya))
             {
-                if (((System.Array)Input.touches).Length > 0 && Input.touches[0].phase == TouchPhase.Moved)
+                if (Input.touches.Length > 0 && Input.touches[0].phase == TouchPhase.Moved)
                 {
                     // Scaled by deltaTime, so the pan distance follows frame time as well as
                     // finger movement.
                     deplacementx = Input.touches[0].deltaPosition.x * speed * Time.deltaTime;
-                    ((Component)this).transform.Translate(new Vector3(deplacementx, 0, 0));
+                    transform.Translate(new Vector3(deplacementx, 0, 0));
                     break;
                 }
             }

@@ -50,15 +50,9 @@ public class messagetemporaire : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual System.Collections.IEnumerator affichagemessagebas(object tempsaffichage, object message)
     {
-        ((Component)textebas).renderer.enabled = true;
-        TextMesh texte = textebas;
-        object contenu = message;
-        if (!(contenu is string))
-        {
-            contenu = RuntimeServices.Coerce(contenu, typeof(string));
-        }
-        texte.text = (string)contenu;
+        textebas.renderer.enabled = true;
+        textebas.text = (string)RuntimeServices.Coerce(message, typeof(string));
         yield return new WaitForSeconds(RuntimeServices.UnboxSingle(tempsaffichage));
-        ((Component)textebas).renderer.enabled = false;
+        textebas.renderer.enabled = false;
     }
 }

@@ -66,7 +66,7 @@ public class objectif : UnityEngine.MonoBehaviour
 		// still red; turning it green below stops this block on later frames.
 		if (conditionavant.renderer.material.color == Color.green && conditionapres.renderer.material.color == Color.red)
 		{
-			((Component)textescore).renderer.enabled = true;
+			textescore.renderer.enabled = true;
 			if (PlayerPrefs.GetInt("choixlangue") == 2)
 			{
 				textescore.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(string.Empty, nbdesoldattue), " / "), nbdesoldatatue), messageanglais);
@@ -82,7 +82,7 @@ public class objectif : UnityEngine.MonoBehaviour
 			if (nbdesoldattue > nbdesoldatatue - 1 || nbdesoldattue > nbdesoldatatue - 1)
 			{
 				conditionapres.renderer.material.color = Color.green;
-				((Component)textescore).renderer.enabled = false;
+				textescore.renderer.enabled = false;
 				testchargement = 1;
 				PlayerPrefs.SetFloat("niveauencours", numeroniveau);
 				// Keeps the highest level reached, so replaying an earlier level never lowers it.

@@ -19,7 +19,7 @@ public class objetsnecessaireramasse : UnityEngine.MonoBehaviour
     {
         if (testobjet1.renderer.material.color == Color.green && testobjet2.renderer.material.color == Color.green)
         {
-            ((Component)this).renderer.material.color = Color.green;
+            renderer.material.color = Color.green;
         }
     }
 }

@@ -72,12 +72,12 @@ public class scenebatailleverdun : UnityEngine.MonoBehaviour
 		yield return new WaitForSeconds(tempsimage1);
 		StartCoroutine_Auto(FadeOut(image1));
 		yield return new WaitForSeconds(tempsimage2);
-		((Component)this).audio.PlayOneShot(sonsifflet);
+		audio.PlayOneShot(sonsifflet);
 		yield return new WaitForSeconds(tempsimage2);
 		StartCoroutine_Auto(FadeOut(image2));
-		((Component)this).audio.PlayOneShot(sonbataille);
+		audio.PlayOneShot(sonbataille);
 		yield return new WaitForSeconds(tempsavantexplosion);
-		((Component)this).audio.PlayOneShot(sonexplosion);
+		audio.PlayOneShot(sonexplosion);
 		emetteurparticule.particleEmitter.emit = true;
 		// The hero disappears at the moment of the explosion.
 		heros.renderer.enabled = false;

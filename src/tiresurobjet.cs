@@ -33,14 +33,14 @@ public class tiresurobjet : UnityEngine.MonoBehaviour
         emetteursontir.audio.PlayOneShot(sontireheros);
         // Firing the last cartridge sets the count to zero and starts a reload; the next check
         // then sees zero and does not subtract again.
-        if (((munitionmanager)(object)GameObject.Find("heros").GetComponent(typeof(munitionmanager))).nbdecartoucherestante == 1)
+        if (GameObject.Find("heros").GetComponent<munitionmanager>().nbdecartoucherestante == 1)
         {
-            ((munitionmanager)(object)GameObject.Find("heros").GetComponent(typeof(munitionmanager))).nbdecartoucherestante = 0;
+            GameObject.Find("heros").GetComponent<munitionmanager>().nbdecartoucherestante = 0;
             StartCoroutine_Auto(rechargementmunition());
         }
-        if (((munitionmanager)(object)GameObject.Find("heros").GetComponent(typeof(munitionmanager))).nbdecartoucherestante > 0)
+        if (GameObject.Find("heros").GetComponent<munitionmanager>().nbdecartoucherestante > 0)
         {
-            ((munitionmanager)(object)GameObject.Find("heros").GetComponent(typeof(munitionmanager))).nbdecartoucherestante = ((munitionmanager)(object)GameObject.Find("heros").GetComponent(typeof(munitionmanager))).nbdecartoucherestante - 1;
+            GameObject.Find("heros").GetComponent<munitionmanager>().nbdecartoucherestante = GameObject.Find("heros").GetComponent<munitionmanager>().nbdecartoucherestante - 1;
         }
     }
 
@@ -62,7 +62,7 @@ public class tiresurobjet : UnityEngine.MonoBehaviour
         tempsecoule = 0;
         while (tempsecoule < 3f)
         {
-            ((munitionmanager)(object)GameObject.Find("heros").GetComponent(typeof(munitionmanager))).nbdecartoucherestante = (int)Mathf.Lerp(0, ((munitionmanager)(object)GameObject.Find("heros").GetComponent(typeof(munitionmanager))).nbdecartouche + 1, tempsecoule / duration);
+            GameObject.Find("heros").GetComponent<munitionmanager>().nbdecartoucherestante = (int)Mathf.Lerp(0, GameObject.Find("heros").GetComponent<munitionmanager>().nbdecartouche + 1, tempsecoule / duration);
             yield return null;
             tempsecoule += Time.deltaTime;
         }

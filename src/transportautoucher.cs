@@ -25,12 +25,10 @@ public class transportautoucher : UnityEngine.MonoBehaviour
         Ray rayon;
         RaycastHit impact;
         Vector3 origine;
-        int i = 0;
         Touch[] touches = Input.touches;
-        for (int nbtouches = ((System.Array)touches).Length; i < nbtouches; i++)
+        for (int i = 0; i < touches.Length; i++)
         {
             rayon = Camera.main.ScreenPointToRay(touches[i].position);
-            impact = default(RaycastHit);
             if (Physics.Raycast(rayon, out impact, 100, essaidrag))
             {
                 Vector3 positionobjet;
@@ -38,7 +36,7 @@ public class transportautoucher : UnityEngine.MonoBehaviour
                 {
                     // Camera-space depth of the world origin, offset by 0.5 so the object is
                     // placed just in front of it.
-                    origine = ((Component)Camera.main).transform.InverseTransformPoint(0, 0, 0);
+                    origine = Camera.main.transform.InverseTransformPoint(0, 0, 0);
                     @object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touches[i].position.x, touches[i].position.y, origine.z - 0.5f));
                     positionobjet = @object.transform.position;
                     positionobjet.x = 9f;

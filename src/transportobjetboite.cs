@@ -24,18 +24,16 @@ public class transportobjetboite : UnityEngine.MonoBehaviour
         Ray rayon;
         RaycastHit impact;
         Vector3 origine;
-        int i = 0;
         Touch[] touches = Input.touches;
-        for (int nbtouches = ((System.Array)touches).Length; i < nbtouches; i++)
+        for (int i = 0; i < touches.Length; i++)
         {
             rayon = Camera.main.ScreenPointToRay(touches[i].position);
-            impact = default(RaycastHit);
             if (Physics.Raycast(rayon, out impact, 100, raya))
             {
                 Vector3 positionobjet;
                 if (touches[i].phase == TouchPhase.Began || touches[i].phase == TouchPhase.Moved)
                 {
-                    origine = ((Component)Camera.main).transform.InverseTransformPoint(0, 0, 0);
+                    origine = Camera.main.transform.InverseTransformPoint(0, 0, 0);
                     @object.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touches[i].position.x, touches[i].position.y, origine.z - 0.5f));
                 }
                 else

@@ -34,7 +34,7 @@ public class useobjectraucast : MonoBehaviour
 		{
 			Touch touch = touches[i];
 			Ray ray = Camera.main.ScreenPointToRay(touch.position);
-			RaycastHit raycastHit = default(RaycastHit);
+			RaycastHit raycastHit;
 			if (Physics.Raycast(ray, out raycastHit, 100f, this.layerobjet.value))
 			{
 				if (touch.phase == TouchPhase.Began || touch.phase == TouchPhase.Moved)
