@@ -54,22 +54,22 @@ if (((((transform.position.x == tile1.transform.position.x)) && ((transform.posi
 // Only x and y are copied from the green tile; this tile keeps its own z. Writing through a local
 // Vector3 is needed because transform.position returns a copy, so its fields cannot be set in
 // place.
-UnityEngine.Vector3 tempVar = transform.position;
-tempVar.x = tile1.transform.position.x;
-transform.position = tempVar;
-UnityEngine.Vector3 tempVar2 = transform.position;
-tempVar2.y = tile1.transform.position.y;
-transform.position = tempVar2;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile1.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile1.transform.position.y;
+transform.position = position;
 // The green tile is moved to the saved position from xtemp and ytemp, completing the swap. Its own
 // z is left unchanged.
-UnityEngine.Vector3 tempVar3 = tile1.transform.position;
+UnityEngine.Vector3 positionverte = tile1.transform.position;
 // UnboxSingle turns the boxed object back into a float. xtemp and ytemp are declared as object, so
 // they box the float read from transform.position.
-tempVar3.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile1.transform.position = tempVar3;
-UnityEngine.Vector3 tempVar4 = tile1.transform.position;
-tempVar4.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile1.transform.position = tempVar4;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile1.transform.position = positionverte;
+positionverte = tile1.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile1.transform.position = positionverte;
 // After a swap the green tile goes back to red and this tile keeps its current colour. That leaves
 // no green tile when this tile was red, so the next click on any red tile can select afresh.
 tile1.renderer.material.color = UnityEngine.Color.red;
@@ -90,18 +90,18 @@ if ((tile2.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile2.transform.position) == 1))) {
 if (((((transform.position.x == tile2.transform.position.x)) && ((transform.position.y == tile2.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar5 = transform.position;
-tempVar5.x = tile2.transform.position.x;
-transform.position = tempVar5;
-UnityEngine.Vector3 tempVar6 = transform.position;
-tempVar6.y = tile2.transform.position.y;
-transform.position = tempVar6;
-UnityEngine.Vector3 tempVar7 = tile2.transform.position;
-tempVar7.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile2.transform.position = tempVar7;
-UnityEngine.Vector3 tempVar8 = tile2.transform.position;
-tempVar8.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile2.transform.position = tempVar8;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile2.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile2.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile2.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile2.transform.position = positionverte;
+positionverte = tile2.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile2.transform.position = positionverte;
 tile2.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -115,18 +115,18 @@ if ((tile3.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile3.transform.position) == 1))) {
 if (((((transform.position.x == tile3.transform.position.x)) && ((transform.position.y == tile3.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar9 = transform.position;
-tempVar9.x = tile3.transform.position.x;
-transform.position = tempVar9;
-UnityEngine.Vector3 tempVar10 = transform.position;
-tempVar10.y = tile3.transform.position.y;
-transform.position = tempVar10;
-UnityEngine.Vector3 tempVar11 = tile3.transform.position;
-tempVar11.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile3.transform.position = tempVar11;
-UnityEngine.Vector3 tempVar12 = tile3.transform.position;
-tempVar12.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile3.transform.position = tempVar12;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile3.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile3.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile3.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile3.transform.position = positionverte;
+positionverte = tile3.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile3.transform.position = positionverte;
 tile3.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -138,18 +138,18 @@ if ((tile4.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile4.transform.position) == 1))) {
 if (((((transform.position.x == tile4.transform.position.x)) && ((transform.position.y == tile4.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar13 = transform.position;
-tempVar13.x = tile4.transform.position.x;
-transform.position = tempVar13;
-UnityEngine.Vector3 tempVar14 = transform.position;
-tempVar14.y = tile4.transform.position.y;
-transform.position = tempVar14;
-UnityEngine.Vector3 tempVar15 = tile4.transform.position;
-tempVar15.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile4.transform.position = tempVar15;
-UnityEngine.Vector3 tempVar16 = tile4.transform.position;
-tempVar16.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile4.transform.position = tempVar16;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile4.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile4.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile4.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile4.transform.position = positionverte;
+positionverte = tile4.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile4.transform.position = positionverte;
 tile4.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -161,18 +161,18 @@ if ((tile5.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile5.transform.position) == 1))) {
 if (((((transform.position.x == tile5.transform.position.x)) && ((transform.position.y == tile5.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar17 = transform.position;
-tempVar17.x = tile5.transform.position.x;
-transform.position = tempVar17;
-UnityEngine.Vector3 tempVar18 = transform.position;
-tempVar18.y = tile5.transform.position.y;
-transform.position = tempVar18;
-UnityEngine.Vector3 tempVar19 = tile5.transform.position;
-tempVar19.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile5.transform.position = tempVar19;
-UnityEngine.Vector3 tempVar20 = tile5.transform.position;
-tempVar20.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile5.transform.position = tempVar20;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile5.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile5.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile5.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile5.transform.position = positionverte;
+positionverte = tile5.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile5.transform.position = positionverte;
 tile5.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -184,18 +184,18 @@ if ((tile6.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile6.transform.position) == 1))) {
 if (((((transform.position.x == tile6.transform.position.x)) && ((transform.position.y == tile6.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar21 = transform.position;
-tempVar21.x = tile6.transform.position.x;
-transform.position = tempVar21;
-UnityEngine.Vector3 tempVar22 = transform.position;
-tempVar22.y = tile6.transform.position.y;
-transform.position = tempVar22;
-UnityEngine.Vector3 tempVar23 = tile6.transform.position;
-tempVar23.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile6.transform.position = tempVar23;
-UnityEngine.Vector3 tempVar24 = tile6.transform.position;
-tempVar24.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile6.transform.position = tempVar24;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile6.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile6.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile6.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile6.transform.position = positionverte;
+positionverte = tile6.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile6.transform.position = positionverte;
 tile6.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -207,18 +207,18 @@ if ((tile7.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile7.transform.position) == 1))) {
 if (((((transform.position.x == tile7.transform.position.x)) && ((transform.position.y == tile7.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar25 = transform.position;
-tempVar25.x = tile7.transform.position.x;
-transform.position = tempVar25;
-UnityEngine.Vector3 tempVar26 = transform.position;
-tempVar26.y = tile7.transform.position.y;
-transform.position = tempVar26;
-UnityEngine.Vector3 tempVar27 = tile7.transform.position;
-tempVar27.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile7.transform.position = tempVar27;
-UnityEngine.Vector3 tempVar28 = tile7.transform.position;
-tempVar28.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile7.transform.position = tempVar28;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile7.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile7.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile7.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile7.transform.position = positionverte;
+positionverte = tile7.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile7.transform.position = positionverte;
 tile7.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -230,18 +230,18 @@ if ((tile8.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile8.transform.position) == 1))) {
 if (((((transform.position.x == tile8.transform.position.x)) && ((transform.position.y == tile8.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar29 = transform.position;
-tempVar29.x = tile8.transform.position.x;
-transform.position = tempVar29;
-UnityEngine.Vector3 tempVar30 = transform.position;
-tempVar30.y = tile8.transform.position.y;
-transform.position = tempVar30;
-UnityEngine.Vector3 tempVar31 = tile8.transform.position;
-tempVar31.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile8.transform.position = tempVar31;
-UnityEngine.Vector3 tempVar32 = tile8.transform.position;
-tempVar32.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile8.transform.position = tempVar32;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile8.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile8.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile8.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile8.transform.position = positionverte;
+positionverte = tile8.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile8.transform.position = positionverte;
 tile8.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -253,18 +253,18 @@ if ((tile9.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile9.transform.position) == 1))) {
 if (((((transform.position.x == tile9.transform.position.x)) && ((transform.position.y == tile9.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar33 = transform.position;
-tempVar33.x = tile9.transform.position.x;
-transform.position = tempVar33;
-UnityEngine.Vector3 tempVar34 = transform.position;
-tempVar34.y = tile9.transform.position.y;
-transform.position = tempVar34;
-UnityEngine.Vector3 tempVar35 = tile9.transform.position;
-tempVar35.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile9.transform.position = tempVar35;
-UnityEngine.Vector3 tempVar36 = tile9.transform.position;
-tempVar36.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile9.transform.position = tempVar36;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile9.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile9.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile9.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile9.transform.position = positionverte;
+positionverte = tile9.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile9.transform.position = positionverte;
 tile9.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -276,18 +276,18 @@ if ((tile10.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile10.transform.position) == 1))) {
 if (((((transform.position.x == tile10.transform.position.x)) && ((transform.position.y == tile10.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar37 = transform.position;
-tempVar37.x = tile10.transform.position.x;
-transform.position = tempVar37;
-UnityEngine.Vector3 tempVar38 = transform.position;
-tempVar38.y = tile10.transform.position.y;
-transform.position = tempVar38;
-UnityEngine.Vector3 tempVar39 = tile10.transform.position;
-tempVar39.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile10.transform.position = tempVar39;
-UnityEngine.Vector3 tempVar40 = tile10.transform.position;
-tempVar40.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile10.transform.position = tempVar40;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile10.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile10.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile10.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile10.transform.position = positionverte;
+positionverte = tile10.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile10.transform.position = positionverte;
 tile10.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -299,18 +299,18 @@ if ((tile11.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile11.transform.position) == 1))) {
 if (((((transform.position.x == tile11.transform.position.x)) && ((transform.position.y == tile11.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar41 = transform.position;
-tempVar41.x = tile11.transform.position.x;
-transform.position = tempVar41;
-UnityEngine.Vector3 tempVar42 = transform.position;
-tempVar42.y = tile11.transform.position.y;
-transform.position = tempVar42;
-UnityEngine.Vector3 tempVar43 = tile11.transform.position;
-tempVar43.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile11.transform.position = tempVar43;
-UnityEngine.Vector3 tempVar44 = tile11.transform.position;
-tempVar44.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile11.transform.position = tempVar44;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile11.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile11.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile11.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile11.transform.position = positionverte;
+positionverte = tile11.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile11.transform.position = positionverte;
 tile11.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -322,18 +322,18 @@ if ((tile12.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile12.transform.position) == 1))) {
 if (((((transform.position.x == tile12.transform.position.x)) && ((transform.position.y == tile12.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar45 = transform.position;
-tempVar45.x = tile12.transform.position.x;
-transform.position = tempVar45;
-UnityEngine.Vector3 tempVar46 = transform.position;
-tempVar46.y = tile12.transform.position.y;
-transform.position = tempVar46;
-UnityEngine.Vector3 tempVar47 = tile12.transform.position;
-tempVar47.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile12.transform.position = tempVar47;
-UnityEngine.Vector3 tempVar48 = tile12.transform.position;
-tempVar48.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile12.transform.position = tempVar48;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile12.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile12.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile12.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile12.transform.position = positionverte;
+positionverte = tile12.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile12.transform.position = positionverte;
 tile12.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -345,18 +345,18 @@ if ((tile13.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile13.transform.position) == 1))) {
 if (((((transform.position.x == tile13.transform.position.x)) && ((transform.position.y == tile13.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar49 = transform.position;
-tempVar49.x = tile13.transform.position.x;
-transform.position = tempVar49;
-UnityEngine.Vector3 tempVar50 = transform.position;
-tempVar50.y = tile13.transform.position.y;
-transform.position = tempVar50;
-UnityEngine.Vector3 tempVar51 = tile13.transform.position;
-tempVar51.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile13.transform.position = tempVar51;
-UnityEngine.Vector3 tempVar52 = tile13.transform.position;
-tempVar52.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile13.transform.position = tempVar52;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile13.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile13.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile13.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile13.transform.position = positionverte;
+positionverte = tile13.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile13.transform.position = positionverte;
 tile13.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -368,18 +368,18 @@ if ((tile14.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile14.transform.position) == 1))) {
 if (((((transform.position.x == tile14.transform.position.x)) && ((transform.position.y == tile14.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar53 = transform.position;
-tempVar53.x = tile14.transform.position.x;
-transform.position = tempVar53;
-UnityEngine.Vector3 tempVar54 = transform.position;
-tempVar54.y = tile14.transform.position.y;
-transform.position = tempVar54;
-UnityEngine.Vector3 tempVar55 = tile14.transform.position;
-tempVar55.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile14.transform.position = tempVar55;
-UnityEngine.Vector3 tempVar56 = tile14.transform.position;
-tempVar56.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile14.transform.position = tempVar56;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile14.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile14.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile14.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile14.transform.position = positionverte;
+positionverte = tile14.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile14.transform.position = positionverte;
 tile14.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -391,18 +391,18 @@ if ((tile15.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile15.transform.position) == 1))) {
 if (((((transform.position.x == tile15.transform.position.x)) && ((transform.position.y == tile15.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar57 = transform.position;
-tempVar57.x = tile15.transform.position.x;
-transform.position = tempVar57;
-UnityEngine.Vector3 tempVar58 = transform.position;
-tempVar58.y = tile15.transform.position.y;
-transform.position = tempVar58;
-UnityEngine.Vector3 tempVar59 = tile15.transform.position;
-tempVar59.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile15.transform.position = tempVar59;
-UnityEngine.Vector3 tempVar60 = tile15.transform.position;
-tempVar60.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile15.transform.position = tempVar60;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile15.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile15.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile15.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile15.transform.position = positionverte;
+positionverte = tile15.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile15.transform.position = positionverte;
 tile15.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -414,18 +414,18 @@ if ((tile16.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile16.transform.position) == 1))) {
 if (((((transform.position.x == tile16.transform.position.x)) && ((transform.position.y == tile16.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar61 = transform.position;
-tempVar61.x = tile16.transform.position.x;
-transform.position = tempVar61;
-UnityEngine.Vector3 tempVar62 = transform.position;
-tempVar62.y = tile16.transform.position.y;
-transform.position = tempVar62;
-UnityEngine.Vector3 tempVar63 = tile16.transform.position;
-tempVar63.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile16.transform.position = tempVar63;
-UnityEngine.Vector3 tempVar64 = tile16.transform.position;
-tempVar64.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile16.transform.position = tempVar64;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile16.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile16.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile16.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile16.transform.position = positionverte;
+positionverte = tile16.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile16.transform.position = positionverte;
 tile16.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -437,18 +437,18 @@ if ((tile17.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile17.transform.position) == 1))) {
 if (((((transform.position.x == tile17.transform.position.x)) && ((transform.position.y == tile17.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar65 = transform.position;
-tempVar65.x = tile17.transform.position.x;
-transform.position = tempVar65;
-UnityEngine.Vector3 tempVar66 = transform.position;
-tempVar66.y = tile17.transform.position.y;
-transform.position = tempVar66;
-UnityEngine.Vector3 tempVar67 = tile17.transform.position;
-tempVar67.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile17.transform.position = tempVar67;
-UnityEngine.Vector3 tempVar68 = tile17.transform.position;
-tempVar68.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile17.transform.position = tempVar68;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile17.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile17.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile17.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile17.transform.position = positionverte;
+positionverte = tile17.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile17.transform.position = positionverte;
 tile17.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -460,18 +460,18 @@ if ((tile18.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile18.transform.position) == 1))) {
 if (((((transform.position.x == tile18.transform.position.x)) && ((transform.position.y == tile18.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar69 = transform.position;
-tempVar69.x = tile18.transform.position.x;
-transform.position = tempVar69;
-UnityEngine.Vector3 tempVar70 = transform.position;
-tempVar70.y = tile18.transform.position.y;
-transform.position = tempVar70;
-UnityEngine.Vector3 tempVar71 = tile18.transform.position;
-tempVar71.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile18.transform.position = tempVar71;
-UnityEngine.Vector3 tempVar72 = tile18.transform.position;
-tempVar72.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile18.transform.position = tempVar72;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile18.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile18.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile18.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile18.transform.position = positionverte;
+positionverte = tile18.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile18.transform.position = positionverte;
 tile18.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -483,18 +483,18 @@ if ((tile19.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile19.transform.position) == 1))) {
 if (((((transform.position.x == tile19.transform.position.x)) && ((transform.position.y == tile19.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar73 = transform.position;
-tempVar73.x = tile19.transform.position.x;
-transform.position = tempVar73;
-UnityEngine.Vector3 tempVar74 = transform.position;
-tempVar74.y = tile19.transform.position.y;
-transform.position = tempVar74;
-UnityEngine.Vector3 tempVar75 = tile19.transform.position;
-tempVar75.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile19.transform.position = tempVar75;
-UnityEngine.Vector3 tempVar76 = tile19.transform.position;
-tempVar76.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile19.transform.position = tempVar76;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile19.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile19.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile19.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile19.transform.position = positionverte;
+positionverte = tile19.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile19.transform.position = positionverte;
 tile19.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
@@ -508,18 +508,18 @@ if ((tile20.renderer.material.color == UnityEngine.Color.green)) {
 if (((UnityEngine.Vector3.Distance(transform.position, tile20.transform.position) == 1))) {
 if (((((transform.position.x == tile20.transform.position.x)) && ((transform.position.y == tile20.transform.position.y))))) {
 } else {
-UnityEngine.Vector3 tempVar77 = transform.position;
-tempVar77.x = tile20.transform.position.x;
-transform.position = tempVar77;
-UnityEngine.Vector3 tempVar78 = transform.position;
-tempVar78.y = tile20.transform.position.y;
-transform.position = tempVar78;
-UnityEngine.Vector3 tempVar79 = tile20.transform.position;
-tempVar79.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
-tile20.transform.position = tempVar79;
-UnityEngine.Vector3 tempVar80 = tile20.transform.position;
-tempVar80.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
-tile20.transform.position = tempVar80;
+UnityEngine.Vector3 position = transform.position;
+position.x = tile20.transform.position.x;
+transform.position = position;
+position = transform.position;
+position.y = tile20.transform.position.y;
+transform.position = position;
+UnityEngine.Vector3 positionverte = tile20.transform.position;
+positionverte.x = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(xtemp);
+tile20.transform.position = positionverte;
+positionverte = tile20.transform.position;
+positionverte.y = Boo.Lang.Runtime.RuntimeServices.UnboxSingle(ytemp);
+tile20.transform.position = positionverte;
 tile20.renderer.material.color = UnityEngine.Color.red;
 }
 } else {
