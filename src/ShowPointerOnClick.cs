@@ -13,10 +13,10 @@ public class ShowPointerOnClick : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		Component[] componentRendererss =  dossierpointeur.GetComponentsInChildren( typeof( Renderer ) );
-		foreach( Renderer Renderers in componentRendererss )
+		Component[] componentRenderers =  dossierpointeur.GetComponentsInChildren( typeof( Renderer ) );
+		foreach( Renderer childRenderer in componentRenderers )
 		{
-			Renderers.enabled = false;
+			childRenderer.enabled = false;
 		}
 		// Runs after the loop so pointeur stays visible even when it is a child of
 		// dossierpointeur.

@@ -23,29 +23,28 @@ public class aiderecherche1 : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		bool textesvisible = true;
 		if (conditionavant.renderer.material.color == Color.green && conditionapres.renderer.material.color == Color.red)
 		{
 
 				// The else-if chain sets only one indicator per click; once an object is hidden,
 				// the next visible one gets the marker.
-				if(objet1.renderer.enabled == textesvisible)
+				if(objet1.renderer.enabled)
 				{
 					indicobjet1.renderer.enabled = true;
 				}
-				else if (objet2.renderer.enabled == textesvisible)
+				else if (objet2.renderer.enabled)
 				{
 					indicobjet2.renderer.enabled = true;
 				}
-				else if(objet3.renderer.enabled == textesvisible)
+				else if(objet3.renderer.enabled)
 				{
 					indicobjet3.renderer.enabled = true;
 				}
-				else if(objet4.renderer.enabled == textesvisible)
+				else if(objet4.renderer.enabled)
 				{
 					indicobjet4.renderer.enabled = true;
 				}
-				else if(objet5.renderer.enabled == textesvisible)
+				else if(objet5.renderer.enabled)
 				{
 					indicobjet5.renderer.enabled = true;
 				}

@@ -24,57 +24,56 @@ public class aiderecherche2 : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-		bool textesvisible = true;
 		if (conditionavant.renderer.material.color == Color.green && conditionapres.renderer.material.color == Color.red)
 		{
 			
 			// Only the first visible object in order gets a hint; if none is visible, nothing
 			// changes.
-			if(objet1.renderer.enabled == textesvisible)
+			if(objet1.renderer.enabled)
 			{
 				// GetComponentsInChildren includes indicobjet1's own renderer as well as its
 				// children's.
-				Component[] componentRendererss =  indicobjet1.GetComponentsInChildren( typeof( Renderer ) );
-				foreach( Renderer Renderers in componentRendererss )
+				Component[] componentRenderers =  indicobjet1.GetComponentsInChildren( typeof( Renderer ) );
+				foreach( Renderer childRenderer in componentRenderers )
 				{
-					Renderers.enabled = true;
+					childRenderer.enabled = true;
 				}
 			}
-			else if (objet2.renderer.enabled == textesvisible)
+			else if (objet2.renderer.enabled)
 			{
-				Component[] componentRendererss =  indicobjet2.GetComponentsInChildren( typeof( Renderer ) );
-				foreach( Renderer Renderers in componentRendererss )
+				Component[] componentRenderers =  indicobjet2.GetComponentsInChildren( typeof( Renderer ) );
+				foreach( Renderer childRenderer in componentRenderers )
 				{
-					Renderers.enabled = true;
+					childRenderer.enabled = true;
 				}
 
 			}
-			else if(objet3.renderer.enabled == textesvisible)
+			else if(objet3.renderer.enabled)
 			{
 				
-				Component[] componentRendererss =  indicobjet3.GetComponentsInChildren( typeof( Renderer ) );
-				foreach( Renderer Renderers in componentRendererss )
+				Component[] componentRenderers =  indicobjet3.GetComponentsInChildren( typeof( Renderer ) );
+				foreach( Renderer childRenderer in componentRenderers )
 				{
-					Renderers.enabled = true;
+					childRenderer.enabled = true;
 				}
 
 			}
-			else if(objet4.renderer.enabled == textesvisible)
+			else if(objet4.renderer.enabled)
 			{
 
-				Component[] componentRendererss =  indicobjet4.GetComponentsInChildren( typeof( Renderer ) );
-				foreach( Renderer Renderers in componentRendererss )
+				Component[] componentRenderers =  indicobjet4.GetComponentsInChildren( typeof( Renderer ) );
+				foreach( Renderer childRenderer in componentRenderers )
 				{
-					Renderers.enabled = true;
+					childRenderer.enabled = true;
 				}
 
 			}
-			else if(objet5.renderer.enabled == textesvisible)
+			else if(objet5.renderer.enabled)
 			{
-				Component[] componentRendererss =  indicobjet5.GetComponentsInChildren( typeof( Renderer ) );
-				foreach( Renderer Renderers in componentRendererss )
+				Component[] componentRenderers =  indicobjet5.GetComponentsInChildren( typeof( Renderer ) );
+				foreach( Renderer childRenderer in componentRenderers )
 				{
-					Renderers.enabled = true;
+					childRenderer.enabled = true;
 				}
 
 			}

@@ -14,12 +14,11 @@ public class aiderecherche3 : MonoBehaviour {
 	/// reveals one hint per tap, the first object that is still visible.
 	/// </summary>
 	public void OnMouseDown(){
-		bool condold=true;
 		if(conditionavant.renderer.material.color==Color.green&&conditionapres.renderer.material.color==Color.red){
-			if(objet1.renderer.enabled==condold){
+			if(objet1.renderer.enabled){
 				indicobjet1.renderer.enabled=true;
 			}
-			else if(objet2.renderer.enabled==condold){
+			else if(objet2.renderer.enabled){
 				indicobjet2.renderer.enabled=true;
 			}
 		}

@@ -13,10 +13,10 @@ public class carteexit : MonoBehaviour
 		
 		if(other.tag =="Player") 
 		{
-			Component[] componentRendererss =  dossierannee.GetComponentsInChildren( typeof( Renderer ) );
-			foreach( Renderer Renderers in componentRendererss )
+			Component[] componentRenderers =  dossierannee.GetComponentsInChildren( typeof( Renderer ) );
+			foreach( Renderer childRenderer in componentRenderers )
 			{
-				Renderers.enabled = false;
+				childRenderer.enabled = false;
 			}
 			
 		}

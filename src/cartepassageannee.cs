@@ -16,10 +16,10 @@ public class cartepassageannee : MonoBehaviour
 		
 		if(other.tag =="Player") 
 		{
-			Component[] componentRendererss =  dossierannee.GetComponentsInChildren( typeof( Renderer ) );
-			foreach( Renderer Renderers in componentRendererss )
+			Component[] componentRenderers =  dossierannee.GetComponentsInChildren( typeof( Renderer ) );
+			foreach( Renderer childRenderer in componentRenderers )
 			{
-				Renderers.enabled = true;
+				childRenderer.enabled = true;
 			}
 
 			carte.renderer.material.mainTexture = texture;

@@ -14,10 +14,10 @@ public class disablecolliderchildren : MonoBehaviour
 		
 		if(other.tag =="Player") 
 		{
-			Component[] componentRendererss =  dossierannee.GetComponentsInChildren( typeof( Collider ) );
-                                        foreach( Collider Renderers in componentRendererss )
+			Component[] componentColliders =  dossierannee.GetComponentsInChildren( typeof( Collider ) );
+                                        foreach( Collider childCollider in componentColliders )
             {
-                     Renderers.enabled = false;
+                     childCollider.enabled = false;
             }
 
 			

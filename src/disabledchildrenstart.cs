@@ -11,10 +11,10 @@ public class disabledchildrenstart : MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-			Component[] componentRendererss =  this.GetComponentsInChildren( typeof( Renderer ) );
-            foreach( Renderer Renderers in componentRendererss )
+			Component[] componentRenderers =  this.GetComponentsInChildren( typeof( Renderer ) );
+            foreach( Renderer childRenderer in componentRenderers )
             {
-                     Renderers.enabled = true;
+                     childRenderer.enabled = true;
             }
 	}
 	

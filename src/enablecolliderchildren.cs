@@ -13,10 +13,10 @@ public class enablecolliderchildren : MonoBehaviour
 		
 		if(other.tag =="Player") 
 		{
-			Component[] componentRendererss =  dossierannee.GetComponentsInChildren( typeof( Collider ) );
-                                        foreach( Collider Renderers1 in componentRendererss )
+			Component[] componentColliders =  dossierannee.GetComponentsInChildren( typeof( Collider ) );
+                                        foreach( Collider childCollider in componentColliders )
             {
-                     Renderers1.enabled = true;
+                     childCollider.enabled = true;
             }
 			
 		}

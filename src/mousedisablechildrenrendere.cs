@@ -12,10 +12,10 @@ public class mousedisablechildrenrendere : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		Component[] componentRendererss =  objetparent.GetComponentsInChildren( typeof( Renderer ) );
-		foreach( Renderer Renderers in componentRendererss )
+		Component[] componentRenderers =  objetparent.GetComponentsInChildren( typeof( Renderer ) );
+		foreach( Renderer childRenderer in componentRenderers )
 		{
-			Renderers.enabled = false;
+			childRenderer.enabled = false;
 		}
 	}
 

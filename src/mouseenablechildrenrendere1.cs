@@ -10,10 +10,10 @@ public class mouseenablechildrenrendere1 : MonoBehaviour
 
 	void OnMouseDown()
 	{
-		Component[] componentRendererss =  objetparent.GetComponentsInChildren( typeof( Renderer ) );
-		foreach( Renderer Renderers in componentRendererss )
+		Component[] componentRenderers =  objetparent.GetComponentsInChildren( typeof( Renderer ) );
+		foreach( Renderer childRenderer in componentRenderers )
 		{
-			Renderers.enabled = true;
+			childRenderer.enabled = true;
 		}
 	}
 

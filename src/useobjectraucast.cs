@@ -42,8 +42,8 @@ public class useobjectraucast : MonoBehaviour
 					// This is the world origin's depth in camera space. Placing the item 0.5 in
 					// front of that depth keeps it at a fixed distance while it follows the
 					// finger.
-					Vector3 vector = Camera.main.transform.InverseTransformPoint(0f, 0f, 0f);
-					this.objectinventaire.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touch.position.x, touch.position.y, vector.z - 0.5f));
+					Vector3 origine = Camera.main.transform.InverseTransformPoint(0f, 0f, 0f);
+					this.objectinventaire.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touch.position.x, touch.position.y, origine.z - 0.5f));
 				}
 				else if (touch.phase == TouchPhase.Ended)
 				{
