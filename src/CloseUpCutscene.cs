@@ -26,10 +26,9 @@ public class CloseUpCutscene : MonoBehaviour
 	{	
 		fondnoir.renderer.enabled = true;
 		// Alpha is set to 0 here, then FadeOut immediately restarts it from 1.
-		float a = 0;
 		Color color = fondnoir.renderer.material.color;
 		 
-		color.a = a;
+		color.a = 0;
 		 
 		fondnoir.renderer.material.color = color;
 		// Keeps the black screen from blocking taps while it fades.

@@ -7,11 +7,9 @@ public class GreenMaterialColor : MonoBehaviour {
 	
 	
 	// Use this for initialization
-	void Start () {{
+	void Start () {
 	// Other scripts look for this green colour, so it must be set here in Start.
 	renderer.material.color=Color.green;
-	}
-	
 	}
 
 	}

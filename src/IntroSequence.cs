@@ -123,7 +123,7 @@ public class IntroSequence : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI() {
-		if (testchargement == 1) GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, 512f, 512f), texturechargement);
+		if (testchargement == 1) GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, myTextureWidth, myTextureHeight), texturechargement);
 	}
 	
 	/// <summary>

@@ -130,7 +130,7 @@ public class LevelIntro : MonoBehaviour
 		if(testchargement == 1)
 		{
 			// Centres a 512x512 texture, e.g. on a 1024x768 screen it starts at (256, 128).
-			GUI.DrawTexture (new Rect ((Screen.width - myTextureWidth) / 2,(Screen.height - myTextureHeight) / 2,512, 512),texturechargement);
+			GUI.DrawTexture (new Rect ((Screen.width - myTextureWidth) / 2,(Screen.height - myTextureHeight) / 2,myTextureWidth, myTextureHeight),texturechargement);
 		}
 	}
 	

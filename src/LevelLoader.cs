@@ -19,9 +19,6 @@ public class LevelLoader : MonoBehaviour
 	private float u;
 	//on cree 2 variables pour la texture de chargement
 	private float myTextureWidth= 512;
-	/// <summary>
-	/// Must match the 512 drawn size below, or the picture is no longer centred.
-	/// </summary>
 	private float myTextureHeight= 512;
 	//on cree une variable pour stocker la texture de chargement
 	public Texture texturechargement;
@@ -59,7 +56,7 @@ public class LevelLoader : MonoBehaviour
 		if(testchargement == 1)
 		{
 			//on dessine la texture avec la propriete drawtexture, en calculant les proportions de l'ecran avec Screen.width et Screen.height pour toute taille d'ecran
-			GUI.DrawTexture(new Rect(((Screen.width - myTextureWidth) / 2), ((Screen.height - myTextureHeight) / 2), 512, 512), texturechargement);
+			GUI.DrawTexture(new Rect(((Screen.width - myTextureWidth) / 2), ((Screen.height - myTextureHeight) / 2), myTextureWidth, myTextureHeight), texturechargement);
 		}
 
 	}

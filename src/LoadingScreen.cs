@@ -51,7 +51,7 @@ private float myTextureHeight = 512;
 	if (testchargement==1)
 	{
  	// Centres a 512 by 512 image, e.g. on a 1024 by 768 screen it is drawn at 256, 128.
- 	GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, 512, 512), texturechargement);
+ 	GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, myTextureWidth, myTextureHeight), texturechargement);
  	}
  
 }

@@ -60,7 +60,7 @@ public void OnGUI()
  // screen.
  if (testchargement==1)
 					//draw texture de chargement au milieu de l'écran
-GUI.DrawTexture(new Rect((Screen.width-myTextureWidth)/2,(Screen.height-myTextureHeight)/2, 512, 512),texturechargement);
+GUI.DrawTexture(new Rect((Screen.width-myTextureWidth)/2,(Screen.height-myTextureHeight)/2, myTextureWidth, myTextureHeight),texturechargement);
 }
 
 /// <summary>

@@ -20,7 +20,7 @@ public class coursejoururrun : MonoBehaviour {
 
 	void Update () {
 		// Checked every frame, so the runner counts as grounded only while the ground is below it.
-		ausol=Physics.Raycast(transform.position,-Vector3.up, distToGround+0.1f);
+		ausol=IsGrounded();
 		if(ausol==true){testausol.renderer.material.color=Color.green;}
 	}
 

@@ -34,7 +34,7 @@ private int testchargement;
 		if(testchargement==1){
 			GUI.DrawTexture(new Rect((Screen.width - myTextureWidth)/2,
 				(Screen.height - myTextureHeight)/2,
-				512,512), texturechargement);}
+				myTextureWidth,myTextureHeight), texturechargement);}
 		
 	}
 } // fin

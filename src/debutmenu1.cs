@@ -16,9 +16,8 @@ private float u;
 	/// </summary>
 	IEnumerator Start () {
 		fondfade.renderer.enabled=true;
-		float a=0;
 		Color alpha=fondfade.renderer.material.color;
-		alpha.a=a;
+		alpha.a=0;
 		fondfade.renderer.material.color=alpha;
 		// Disabled so the fading overlay never catches touches meant for the menu.
 		fondfade.collider.enabled=false;

@@ -25,10 +25,9 @@ private float u;
 	// Use this for initialization
 	IEnumerator Start () {
 	fondfade.renderer.enabled=true;
-	float t=0;
 	// Alpha is set to 0 here, but FadeOut sets it to 1 on its first frame.
 	Color couleur = fondfade.renderer.material.color;
-	couleur.a=t;
+	couleur.a=0;
 	fondfade.renderer.material.color = couleur;
 	// The fade background must not catch clicks meant for the objects behind it.
 	fondfade.collider.enabled=false;

@@ -34,40 +34,33 @@ private float w;
 	IEnumerator Start () {
 		testchargement=2;
 		fondnoirfade.renderer.enabled=true;
-		float a=0;
 		Color alpha=fondnoirfade.renderer.material.color;
-		alpha.a=a;
+		alpha.a=0;
 		fondnoirfade.renderer.material.color=alpha;
 
 		villagecomplet.renderer.enabled=true;
-		float b=0;
 		Color alpha1=villagecomplet.renderer.material.color;
-		alpha1.a=b;
+		alpha1.a=0;
 		villagecomplet.renderer.material.color=alpha1;
 
-		float c=0;
 		Color alpha2=textedate.renderer.material.color;
-		alpha2.a=c;
+		alpha2.a=0;
 		textedate.renderer.material.color=alpha2;
 
-		float d=0;
 		Color alpha3=texteheure.renderer.material.color;
-		alpha3.a=d;
+		alpha3.a=0;
 		texteheure.renderer.material.color=alpha3;
 
-		float e=0;
 		Color alpha4=textelieu.renderer.material.color;
-		alpha4.a=e;
+		alpha4.a=0;
 		textelieu.renderer.material.color=alpha4;
 
-		float f=0;
 		Color alpha5=textetitre.renderer.material.color;
-		alpha5.a=f;
+		alpha5.a=0;
 		textetitre.renderer.material.color=alpha5;
 
-		float g=0;
 		Color alpha6=textetocsin.renderer.material.color;
-		alpha6.a=g;
+		alpha6.a=0;
 		textetocsin.renderer.material.color=alpha6;
 		// Captured before any movement so the camera pan always starts from the scene's placed z.
 		postioncamerainitialez=emptycamera.transform.position.z;
@@ -78,9 +71,8 @@ private float w;
 		yield return new WaitForSeconds(1);
 			// Forces the first caption to full alpha after its fade, since the fade loop exits
 			// with alpha just under 1.
-			float a2=1.0f;
 			Color alpha8=textedate.renderer.material.color;
-			alpha8.a=a2;
+			alpha8.a=1.0f;
 			textedate.renderer.material.color=alpha8;
 		
 		// The two fade helpers each own one timer field, so alternating them lets a fade start
@@ -179,7 +171,7 @@ private float w;
 		if(testchargement==1){
 			GUI.DrawTexture(new Rect((Screen.width - myTextureWidth)/2,
 				(Screen.height - myTextureHeight)/2,
-				512,512), texturechargement);}
+				myTextureWidth,myTextureHeight), texturechargement);}
 
 	}
 } // fin

@@ -79,7 +79,7 @@ public class objectif : UnityEngine.MonoBehaviour
 				}
 			}
 			// Reached when kills are at least the target, e.g. 8 of 8.
-			if (nbdesoldattue > nbdesoldatatue - 1 || nbdesoldattue > nbdesoldatatue - 1)
+			if (nbdesoldattue > nbdesoldatatue - 1)
 			{
 				conditionapres.renderer.material.color = Color.green;
 				textescore.renderer.enabled = false;
@@ -100,7 +100,7 @@ public class objectif : UnityEngine.MonoBehaviour
 		if (testchargement == 1)
 		{
 			// Centres the 512x512 loading image while the next level loads.
-			GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2f, (Screen.height - myTextureHeight) / 2f, 512f, 512f), texturechargement);
+			GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2f, (Screen.height - myTextureHeight) / 2f, myTextureWidth, myTextureHeight), texturechargement);
 		}
 	}
 }

@@ -105,7 +105,7 @@ public class scenebatailleverdun : UnityEngine.MonoBehaviour
 	{
 		if (testchargement == 1)
 		{
-			GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2f, (Screen.height - myTextureHeight) / 2f, 512f, 512f), texturechargement);
+			GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2f, (Screen.height - myTextureHeight) / 2f, myTextureWidth, myTextureHeight), texturechargement);
 		}
 	}
 

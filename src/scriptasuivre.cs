@@ -26,15 +26,13 @@ private float w;
 	IEnumerator Start () {
 		testchargement=2;
 		fondnoirfade.renderer.enabled=true;
-		float a=0;
 		Color alpha=fondnoirfade.renderer.material.color;
-		alpha.a=a;
+		alpha.a=0;
 		fondnoirfade.renderer.material.color=alpha;
 
 		// The caption starts transparent so its fade begins from zero alpha.
-		float c=0;
 		Color alpha2=textedate.renderer.material.color;
-		alpha2.a=c;
+		alpha2.a=0;
 		textedate.renderer.material.color=alpha2;
 
 		yield return new WaitForSeconds(1);
@@ -119,7 +117,7 @@ private float w;
 		if(testchargement==1){
 			GUI.DrawTexture(new Rect((Screen.width - myTextureWidth)/2,
 				(Screen.height - myTextureHeight)/2,
-				512,512), texturechargement);}
+				myTextureWidth,myTextureHeight), texturechargement);}
 		
 	}
 }

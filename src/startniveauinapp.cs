@@ -32,7 +32,7 @@ public class startniveauinapp : MonoBehaviour {
 	public virtual void OnGUI() {
 		// The rectangle is centred using the stored 512 size, for example (1024 - 512) / 2 = 256
 		// on a 1024-wide screen.
-		if (testchargement == 1) GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, 512f, 512f), texturechargement);
+		if (testchargement == 1) GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, myTextureWidth, myTextureHeight), texturechargement);
 	}
 	
 	public virtual void Update() {
