@@ -10,14 +10,14 @@ public class onmousechangeplayerpref : MonoBehaviour {
 	/// The level number is written under the "jeucomplet" key, which other scripts read as 1 for
 	/// the unlocked game.
 	/// </summary>
-	public virtual void OnMouseDown() {
+	public virtual new void OnMouseDown() {
 		PlayerPrefs.SetInt("jeucomplet", numeroniveau);
 	}
 	
-	public virtual void Update() {
+	public virtual new void Update() {
 	}
 	
-	public virtual void Main() {
+	public virtual new void Main() {
 	}
 	
 	public onmousechangeplayerpref() {

@@ -8,13 +8,13 @@ public class renderifachete : MonoBehaviour {
 	
 	public GameObject bouton;
 	
-	public virtual void Start() {
+	public virtual new void Start() {
 	}
 	
 	/// <summary>
 	/// Runs every frame, so the button follows the stored flag; shown only when "jeucomplet" is 1.
 	/// </summary>
-	public virtual void Update() {
+	public virtual new void Update() {
 		if (PlayerPrefs.GetInt("jeucomplet") == 1) {
 			bouton.collider.enabled = true;
 			bouton.renderer.enabled = true;
@@ -26,7 +26,7 @@ public class renderifachete : MonoBehaviour {
 		}
 	}
 	
-	public virtual void Main() {
+	public virtual new void Main() {
 	}
 	
 	public renderifachete() {

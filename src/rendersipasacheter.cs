@@ -8,14 +8,14 @@ public class rendersipasacheter : MonoBehaviour {
 	
 	public GameObject bouton;
 	
-	public virtual void Start() {
+	public virtual new void Start() {
 	}
 	
 	/// <summary>
 	/// The mirror of the unlocked check: the button shows for any value other than 1, including the
 	/// default 0 when the key is absent.
 	/// </summary>
-	public virtual void Update() {
+	public virtual new void Update() {
 		if (PlayerPrefs.GetInt("jeucomplet") == 1) {
 			bouton.collider.enabled = false;
 			bouton.renderer.enabled = false;
@@ -27,7 +27,7 @@ public class rendersipasacheter : MonoBehaviour {
 		}
 	}
 	
-	public virtual void Main() {
+	public virtual new void Main() {
 	}
 	
 	public rendersipasacheter() {

@@ -20,7 +20,7 @@ public class startniveauinapp : MonoBehaviour {
 	/// With the game unlocked, records the current level, raises "niveauglobal" only if it is
 	/// lower, and loads the next scene. Otherwise nothing happens.
 	/// </summary>
-	public virtual void Start() {
+	public virtual new void Start() {
 		if (PlayerPrefs.GetInt("jeucomplet") == 1) {
 			testchargement = 1;
 			PlayerPrefs.SetFloat("niveauencours", numeroniveau);
@@ -29,16 +29,16 @@ public class startniveauinapp : MonoBehaviour {
 		}
 	}
 	
-	public virtual void OnGUI() {
+	public virtual new void OnGUI() {
 		// The rectangle is centred using the stored 512 size, for example (1024 - 512) / 2 = 256
 		// on a 1024-wide screen.
-		if (testchargement == 1) GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, myTextureWidth, myTextureHeight), texturechargement);
+		if (testchargement == 1) GUI.DrawTexture(new Rect((Screen.width - myTextureWidth) / 2, (Screen.height - myTextureHeight) / 2, 512f, 512f), texturechargement);
 	}
 	
-	public virtual void Update() {
+	public virtual new void Update() {
 	}
 	
-	public virtual void Main() {
+	public virtual new void Main() {
 	}
 	
 	public startniveauinapp() {
