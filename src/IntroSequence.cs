@@ -115,7 +115,7 @@ public class IntroSequence : MonoBehaviour {
 		testchargement = 1;
 		PlayerPrefs.SetFloat("niveauencours", numeroniveau);
 		// Progress only moves forward: "niveauglobal" is raised to this level and never lowered.
-		if (!(PlayerPrefs.GetFloat("niveauglobal") >= numeroniveau)) PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
+		if (PlayerPrefs.GetFloat("niveauglobal") < numeroniveau) PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
 		Application.LoadLevel(levelsuivant);
 	}
 	

@@ -86,7 +86,7 @@ public class objectif : UnityEngine.MonoBehaviour
 				testchargement = 1;
 				PlayerPrefs.SetFloat("niveauencours", numeroniveau);
 				// Keeps the highest level reached, so replaying an earlier level never lowers it.
-				if (!(PlayerPrefs.GetFloat("niveauglobal") >= numeroniveau))
+				if (PlayerPrefs.GetFloat("niveauglobal") < numeroniveau)
 				{
 					PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
 				}

@@ -90,7 +90,7 @@ public class scenebatailleverdun : UnityEngine.MonoBehaviour
 		testchargement = 1;
 		PlayerPrefs.SetFloat("niveauencours", numeroniveau);
 		// Raises the saved highest level only if this one is further.
-		if (!(PlayerPrefs.GetFloat("niveauglobal") >= numeroniveau))
+		if (PlayerPrefs.GetFloat("niveauglobal") < numeroniveau)
 		{
 			PlayerPrefs.SetFloat("niveauglobal", numeroniveau);
 		}
